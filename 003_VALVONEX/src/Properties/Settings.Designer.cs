@@ -1,0 +1,23 @@
+namespace VALVONEX.Properties
+{
+    using System.CodeDom.Compiler;
+    using System.Configuration;
+
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings) SettingsBase.Synchronized(new Settings()));
+
+        public Settings()
+        {
+        }
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}
