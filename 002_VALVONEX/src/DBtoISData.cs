@@ -14,7 +14,7 @@ namespace VALVONEX
 
             var DataST = new SteelDB();
 
-            if (Clm.SteelType == Column.Sr)
+            if (Clm.SteelType == Column.Sq)
             {
                 var list = ISDP.GetCnTableSq(mstName);
                 var data = list.Find(delegate(DB2_SqSteelTubes s) { return s.nominal() == steelName; });

@@ -145,6 +145,7 @@ namespace VALVONEX
 			SteelType	= Cd.SteelType;
 			Mcon		= Cd.Mcon;
 			MconCFT		= Cd.MconCFT;
+			IsCFTSq		= Cd.IsCFTSq;
 			McstName	= Cd.McstName;
 			McstF		= Cd.McstF;
 			Ctitle		= Cd.Ctitle;
@@ -513,6 +514,14 @@ namespace VALVONEX
 		public bool IsNotSelectTelriLix()
 		{
 			return (string.IsNullOrEmpty(BpName));
+		}
+
+		/// <summary>
+		/// 柱の鋼材情報を表示用文字列にする
+		/// </summary>
+		public string printSteelData(appText Title)
+		{
+			return (Title.ToStringExt() + "：" + setTreeNodeName() + " " + McstName + " " + Ctitle + " " + BpName);
 		}
 
 		#endregion

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Linq;
 
-using ISBCD;
 
 namespace VALVONEX
 {

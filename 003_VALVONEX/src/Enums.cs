@@ -103,24 +103,41 @@ namespace VALVONEX
         DirY
     }
 
+    /// <summary>
+    /// 断面形状
+    /// </summary>
     public enum Column
     {
+        // Mix柱の場合は基礎サイズを決める指標とし
+        // 短期応力計算 SC/CR/Hx/Hyに分けて
+        // 終局計算は SC/CR の組み合わせで行われる
+        /// <summary>角断面</summary>
         Sq,
+        /// <summary>円断面</summary>
         Cr,
+        /// <summary>H形断面X-X</summary>
         Hx,
+        /// <summary>H形断面Y-Y</summary>
         Hy
     }
 
     /// <summary>
+    /// 処理構造
     /// Numbered Route1 = 0, Route12 = 1, Route2 = 2 and Route3 = 3, so the integer order is not the
     /// order the names might suggest.
     /// </summary>
     public enum Design
     {
+        /// <summary>ルート1-1</summary>
         Route1,
+        /// <summary>ルート1-2</summary>
         Route12,
+        /// <summary>ルート2</summary>
         Route2,
-        Route3
+        /// <summary>ルート3</summary>
+        Route3,
+        /// <summary>ルート1-1（標準）</summary>
+        DsgStandard = Route1
     }
 
     public enum LoadCase
@@ -132,14 +149,20 @@ namespace VALVONEX
     }
 
     /// <summary>
+    /// 荷重の種類(Short or Wind or Snow)
+    /// 複数選択可能
+    /// Long Or Short or Wind or Snow
     /// Bit flags that combine with |, e.g. Eearth | Snow = 5; there is no zero member, so an empty
     /// combination has no name.
     /// </summary>
     [Flags]
     public enum ShortLoad
     {
+        /// <summary>地震時</summary>
         Eearth = 1,
+        /// <summary>暴風時</summary>
         Wind = 2,
+        /// <summary>積雪時</summary>
         Snow = 4
     }
 
@@ -155,13 +178,24 @@ namespace VALVONEX
         PlusX = 1,
         PlusY = 4,
         MinusX = 2,
-        MinusY = 8
+        MinusY = 8,
+        /// <summary>全方向（None を含む全ビット）</summary>
+        All = None | PlusX | PlusY | MinusX | MinusY
     }
 
+    /// <summary>
+    /// 積雪区分
+    /// </summary>
     public enum Snow
     {
+        ///<summary>一般</summary>
         Normal,
-        Large
+        ///<summary>多雪区域</summary>
+        Large,
+        ///<summary>一般（少雪）</summary>
+        Small = Normal,
+        ///<summary>一般（中雪）</summary>
+        Medium = Normal
     }
 
     public enum appText
@@ -173,6 +207,9 @@ namespace VALVONEX
         FilterXml,
         FilterCsv,
         NotFoundPDF,
-        MortarRange
+        MortarRange,
+        IsCsvImportError,
+        NotFoundTelriLixData,
+        Column
     }
 }

@@ -37,7 +37,7 @@ namespace VALVONEX
 
             string[] X = new string[1];
 
-            if (StyleName == Column.Bc)//'角型
+            if (StyleName == Column.Sq)//'角型
             {
                 if (Material == "BCP235")
                 {

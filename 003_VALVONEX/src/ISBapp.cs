@@ -33,48 +33,6 @@ namespace VALVONEX
     }
 
     /// <summary>
-    /// 処理構造
-    /// </summary>
-    public enum Design
-    {
-        /// <summary>ルート1-1</summary>
-        Route1,
-        /// <summary>ルート1-2</summary>
-        Route12,
-        /// <summary>ルート2</summary>
-        Route2,
-        /// <summary>ルート3</summary>
-        Route3,
-    }
-
-    /// <summary>
-    /// 荷重の種類(Short or Wind or Snow)
-    /// 複数選択可能
-    /// Long Or Short or Wind or Snow
-    /// </summary>
-    [Flags]
-    public enum ShortLoad
-    {
-        /// <summary>地震時</summary>
-        Eearth = 1,
-        /// <summary>暴風時</summary>
-        Wind = 2,
-        /// <summary>積雪時</summary>
-        Snow = 4,
-    }
-
-    /// <summary>
-    /// 積雪区分
-    /// </summary>
-    public enum Snow
-    {
-        ///<summary>一般</summary>
-        Normal,
-        ///<summary>多雪区域</summary>
-        Large,
-    }
-
-    /// <summary>
     /// 柱脚の形態
     /// 角形鋼管柱/円形鋼管柱/ヒンジタイプH形鋼柱 なら、ヒンジ/剛イage/すそ広げ
     /// 剛接タイプのH形鋼柱 なら、ヒンジ/剛イage
@@ -87,24 +45,6 @@ namespace VALVONEX
         Hinge,
         /// <summary>すそ広げ固定柱</summary> 
         Skirt,
-    }
-
-    /// <summary>
-    /// 断面形状
-    /// </summary>
-    public enum Column
-    {
-        // Mix柱の場合は基礎サイズを決める指標とし
-        // 短期応力計算 SC/CR/Hx/Hyに分けて
-        // 終局計算は SC/CR の組み合わせで行われる
-        /// <summary>角断面</summary>
-        Sq,
-        /// <summary>円断面</summary>
-        Cr,
-        /// <summary>H形断面X-X</summary>
-        Hx,
-        /// <summary>H形断面Y-Y</summary>
-        Hy,
     }
 
     /// <summary>

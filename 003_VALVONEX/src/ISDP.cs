@@ -695,7 +695,7 @@ namespace VALVONEX
         {
             if (!ISbAppEx.IsHsection(Clm.SteelType))
             {
-                if (GenSteel.IsSqType(Clm.McstName))
+                if (GenSteel.IsSqType(Clm.McstName, false))
                 {
                     List<TelriLixDB> db = new List<TelriLixDB>(BpTable_SP);
                     db.AddRange(BpTable_SPT);

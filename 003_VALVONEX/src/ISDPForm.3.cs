@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using Extensions;
 
 namespace VALVONEX
 {

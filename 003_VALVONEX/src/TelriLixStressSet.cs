@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BridgeDLL;
 
 namespace VALVONEX{
 	public class TelriLixStressSet{
@@ -393,7 +392,6 @@ namespace VALVONEX{
 			return Data.UStress.Count;
 		}
 		private static void setUstress(CommonDesign Cmd, ISData Data, StressSetData p, ref UStressSetData u){
-			if (Cmd.Route == RouteType.Kotu) { return; }
 			double N = p.Ni * 1000;
 			double ac = 0.0;
 			double zp = 0.0;

@@ -12,7 +12,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using S = VALVONEX.Settings_VALVONEX;
 using System.IO;
 
 namespace VALVONEX

@@ -11,11 +11,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using C2dLib;
 using System.Xml.Linq;
 using Microsoft.Win32;
 using System.IO;
-using S = VALVONEX.Settings_VALVONEX;
 using System.Drawing;
 
 namespace VALVONEX

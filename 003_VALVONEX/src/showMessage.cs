@@ -25,6 +25,12 @@ namespace VALVONEX
                     return "PDFファイルが見つかりませんでした。";
                 case appText.MortarRange:
                     return "レベルモルタルは、30～50㎜の間で設定して下さい。";
+                case appText.IsCsvImportError:
+                    return "CSVファイルの読込みでエラーが発生しました。";
+                case appText.NotFoundTelriLixData:
+                    return "ISベースのデータが見つかりませんでした。";
+                case appText.Column:
+                    return "柱";
 				default:
 					throw new ArgumentOutOfRangeException("e");
 			}

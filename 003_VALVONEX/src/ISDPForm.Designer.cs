@@ -1,0 +1,9 @@
+namespace VALVONEX
+{
+    partial class ISDPForm
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
