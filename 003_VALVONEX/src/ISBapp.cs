@@ -342,9 +342,9 @@ namespace VALVONEX
         {
             switch (SnowENum)
             {
-                // Writes 0 for Normal and 1 for Large.
+                // Writes 0 for Normal and 2 for Large, the numbers getSnow reads back.
                 case Snow.Normal: return "0";
-                case Snow.Large: return "1";
+                case Snow.Large: return "2";
                 default:
                     return "0";
             }

@@ -37,7 +37,7 @@ namespace VALVONEX
 
             Tv.Nodes.Remove(Tv.SelectedNode);
 
-            selectedNode(Tv, nowSelectedIndex);
+            selectedNode(Tv, (int)Tv.Nodes[0].Nodes[nowSelectedIndex].Tag);
             return 0;
         }
 
