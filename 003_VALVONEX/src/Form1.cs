@@ -391,9 +391,8 @@ namespace VALVONEX
                 // Tu is likewise summed here from Tou and Tiu.
                 sb.Append(TotalU).Append("\t");
 
-                // Largest x among the BpCurveUX points; LINQ Max throws on an empty list, so every
-                // entry needs at least one point.
-                sb.Append(d.BpCurveUX.Max(u => u.x).ToString());
+                // Largest x among the BpCurveUX points; 0 for an entry without points.
+                sb.Append(d.BpCurveUX.Select(u => u.x).DefaultIfEmpty().Max().ToString());
                 sb.AppendLine("");
             });
 

@@ -66,16 +66,28 @@ namespace VALVONEX.Tests
 		}
 
 		/// <summary>
+		/// 26 表の DBパスを dir の下にし、ユーザー設定ファイルを消す
+		/// </summary>
+		public static void SetDBPaths(string dir)
+		{
+			MethodInfo setPath = typeof(UserConfig).GetMethod("getDBpath", BindingFlags.NonPublic | BindingFlags.Static);
+			foreach (FieldInfo fi in typeof(ISDP).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(x => x.IsLiteral && x.Name != "DbDir")) {
+				setPath.Invoke(null, new object[] { fi.Name, System.IO.Path.Combine(dir, (string)fi.GetRawConstantValue()) });
+			}
+			System.IO.File.Delete(System.IO.Path.Combine(UserConfig.getConfigDirPath(), "userfile4.1.xml"));
+			DBLoaded = false;
+		}
+
+		/// <summary>テスト出力先</summary>
+		public static string Dir = System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+
+		/// <summary>
 		/// テスト出力先の database を DBパスに設定してデータベースを読み込む（一度だけ）
 		/// </summary>
 		public static void LoadDB()
 		{
 			if (DBLoaded) return;
-			MethodInfo setPath = typeof(UserConfig).GetMethod("getDBpath", BindingFlags.NonPublic | BindingFlags.Static);
-			string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location), "database");
-			foreach (FieldInfo fi in typeof(ISDP).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(x => x.IsLiteral && x.Name != "DbDir")) {
-				setPath.Invoke(null, new object[] { fi.Name, System.IO.Path.Combine(dir, (string)fi.GetRawConstantValue()) });
-			}
+			SetDBPaths(System.IO.Path.Combine(Dir, "database"));
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			using (AnswerMessages()) {
 				Xunit.Assert.Equal(0, ISDP.LoadISDPdb(ref sb));
