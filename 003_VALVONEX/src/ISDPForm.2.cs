@@ -526,10 +526,13 @@ namespace VALVONEX
 		// セル編集の終了時に呼び出される
         void dataGridView_Design_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-        	// The recalculation runs before the focus moves to the next cell, so the new value is
-        	// already used.
+        	// The recalculation runs after the grid has ended the edit (resetting the bindings
+        	// inside CellEndEdit breaks the grid's own cell leave), then the focus moves to the
+        	// next cell.
+        	this.BeginInvoke((MethodInvoker)delegate {
         	getProsessDataGraphCalcRefresh();
         	setNextCell((DataGridView)sender, e.ColumnIndex, e.RowIndex);
+        	});
         }
 		
 		void dataGridView_Design_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -540,8 +543,10 @@ namespace VALVONEX
 		
 		void dataGridView_BraceStress_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
+			this.BeginInvoke((MethodInvoker)delegate {
 			getProsessDataGraphCalcRefresh();
 			setNextCell((DataGridView)sender, e.ColumnIndex, e.RowIndex);
+			});
 		}
 		
 		void dataGridView_BraceStress_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
