@@ -79,7 +79,7 @@ namespace VALVONEX.Tests
 		}
 
 		/// <summary>テスト出力先</summary>
-		public static string Dir = System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+		public static string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
 		/// <summary>
 		/// テスト出力先の database を DBパスに設定してデータベースを読み込む（一度だけ）
