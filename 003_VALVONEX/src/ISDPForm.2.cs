@@ -590,6 +590,7 @@ namespace VALVONEX
 			comboBox_hinge.SelectedIndex = 0;
 			comboBox_Ctype.SelectedIndex = 0;
 			comboBox_SteelF.SelectedIndex = 0;
+			comboBox_McstName.SelectedIndex = 0;
 			comboBox_CSize.SelectedIndex = 0;
 			comboBox_TelriLix.SelectedIndex = 0;
 			textBox_hs.Text = "150";
@@ -629,6 +630,7 @@ namespace VALVONEX
 			// Same preset as test3, except that the column type is set to index 2.
 			comboBox_Ctype.SelectedIndex = 2;
 			comboBox_SteelF.SelectedIndex = 0;
+			comboBox_McstName.SelectedIndex = 0;
 			comboBox_CSize.SelectedIndex = 0;
 			comboBox_TelriLix.SelectedIndex = 0;
 			textBox_hs.Text = "150";
