@@ -151,6 +151,7 @@ namespace VALVONEX
             {
                 IS.ShowDialog();
             }
+            recalculateAllList();
             recalculateRefresh();
             return 0;
         }

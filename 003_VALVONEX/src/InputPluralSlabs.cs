@@ -77,9 +77,22 @@ namespace VALVONEX
             return 0;
         }
 
-         public static void SlabsListToColumnDesign(
+        /// <summary>
+        /// 選択行のスラブ高さhs・スラブFc・レベルモルタルhmを柱データにセット
+        /// レベルモルタルが30～50mmの範囲外の場合は範囲の端に戻してfalseを返す
+        /// </summary>
+         public static bool SlabsListToColumnDesign(
             ColumnDesign Clm,  List<InputPluralSlabs> SlabsList)
          {
+            InputPluralSlabs ps = SlabsList.Find(s => s.Flag && Clm.MatchConsiderSlab(s));
+            if (ps == null) return true;
+
+            string MortarH = ps.hm.ToString();
+            bool IsRange = Clm.IsMortarRange(ref MortarH);
+            Clm.SlabHs = ps.hs;
+            Clm.SlabFc = ps.Fc;
+            Clm.Mortar = Utl.TryConvertToDouble(MortarH);
+            return IsRange;
         }
 
     }
