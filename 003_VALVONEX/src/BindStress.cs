@@ -236,10 +236,10 @@ namespace VALVONEX
             if (Dgv.Columns.Count > 0)
                 Dgv.Columns.Clear();
 
-            Dgv.Columns.Add(ISDPDgv.makeTextColumn("Parts", true, 100,
+            Dgv.Columns.Add(ISDPDgv.makeTextColumn("name", true, 100,
                DataGridViewContentAlignment.MiddleCenter, "データベース", ""));
 
-            Dgv.Columns.Add(ISDPDgv.makeTextColumn("delta", true, 500,
+            Dgv.Columns.Add(ISDPDgv.makeTextColumn("path", true, 500,
                DataGridViewContentAlignment.MiddleRight, "ファイルパス", ""));
 
             Dgv.Columns.Add(ISDPDgv.makeButtunColumn("Btn", true, 50,

@@ -181,6 +181,7 @@ namespace VALVONEX
             writeUserConfigXml(CS.modify);
             CS.Dispose();
             recalculateAllList();
+            setUStressOrHingeToView();
             return 0;
         }
 
@@ -260,7 +261,7 @@ namespace VALVONEX
             return ReturnCode;
         }
 
-        private void keypressChar(object o, KeyPressEventArgs e)//数値と"-"と"."のみ入力可能なTextbox
+        internal static void keypressChar(object o, KeyPressEventArgs e)//数値と"-"と"."のみ入力可能なTextbox
         {
             if ((e.KeyChar < '0' || e.KeyChar > '9'))
             {

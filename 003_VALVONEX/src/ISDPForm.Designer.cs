@@ -946,7 +946,7 @@ namespace VALVONEX
             this.textBox_YEta.Size = new System.Drawing.Size(60, 19);
             this.textBox_YEta.TabIndex = 3;
             this.textBox_YEta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_YEta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_YEta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label40
             // 
@@ -966,7 +966,7 @@ namespace VALVONEX
             this.textBox_XEta.Size = new System.Drawing.Size(60, 19);
             this.textBox_XEta.TabIndex = 1;
             this.textBox_XEta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_XEta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_XEta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label41
             // 
@@ -1004,7 +1004,7 @@ namespace VALVONEX
             this.textBox_Ybeta.Size = new System.Drawing.Size(50, 19);
             this.textBox_Ybeta.TabIndex = 8;
             this.textBox_Ybeta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_Ybeta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_Ybeta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label7
             // 
@@ -1024,7 +1024,7 @@ namespace VALVONEX
             this.textBox_Xbeta.Size = new System.Drawing.Size(50, 19);
             this.textBox_Xbeta.TabIndex = 6;
             this.textBox_Xbeta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_Xbeta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_Xbeta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label6
             // 
@@ -1044,7 +1044,7 @@ namespace VALVONEX
             this.textBox_Ygamma.Size = new System.Drawing.Size(50, 19);
             this.textBox_Ygamma.TabIndex = 4;
             this.textBox_Ygamma.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_Ygamma.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_Ygamma.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label5
             // 
@@ -1064,7 +1064,7 @@ namespace VALVONEX
             this.textBox_Xgamma.Size = new System.Drawing.Size(50, 19);
             this.textBox_Xgamma.TabIndex = 2;
             this.textBox_Xgamma.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox_Xgamma.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keypressChar);
+            this.textBox_Xgamma.KeyPress += new System.Windows.Forms.KeyPressEventHandler(ISDPForm.keypressChar);
             // 
             // label4
             // 

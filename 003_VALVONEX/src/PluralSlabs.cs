@@ -94,15 +94,6 @@ namespace VALVONEX
             this.textBox_hm.Text = this.slabsList[0].hm.ToString();
         }
 
-        private void textBox_KeyPress(object sender, KeyPressEventArgs e)//数値と"-"と"."のみ入力可能なTextbox
-        {
-            if ((e.KeyChar < '0' || e.KeyChar > '9'))
-            {
-                if (e.KeyChar != '\b' && e.KeyChar != '.' && e.KeyChar != '-')
-                { e.Handled = true; }
-            }
-        }
-
         private void InitializeComponent()
         {
             this.components = new Container();
@@ -141,7 +132,7 @@ namespace VALVONEX
             this.textBox_hs.Size = new Size(50, 0x13);
             this.textBox_hs.TabIndex = 2;
             this.textBox_hs.TextAlign = HorizontalAlignment.Right;
-            this.textBox_hs.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBox_hs.KeyPress += new KeyPressEventHandler(ISDPForm.keypressChar);
             this.label_Fc.AutoSize = true;
             this.label_Fc.Location = new Point(0xac, 0xe3);
             this.label_Fc.Name = "label_Fc";
@@ -153,7 +144,7 @@ namespace VALVONEX
             this.textBox_Fc.Size = new Size(50, 0x13);
             this.textBox_Fc.TabIndex = 4;
             this.textBox_Fc.TextAlign = HorizontalAlignment.Right;
-            this.textBox_Fc.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBox_Fc.KeyPress += new KeyPressEventHandler(ISDPForm.keypressChar);
             this.label_hm.AutoSize = true;
             this.label_hm.Location = new Point(290, 0xe3);
             this.label_hm.Name = "label_hm";
@@ -165,7 +156,7 @@ namespace VALVONEX
             this.textBox_hm.Size = new Size(50, 0x13);
             this.textBox_hm.TabIndex = 6;
             this.textBox_hm.TextAlign = HorizontalAlignment.Right;
-            this.textBox_hm.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBox_hm.KeyPress += new KeyPressEventHandler(ISDPForm.keypressChar);
             this.button_SlabsOK.Location = new Point(0x156, 0x100);
             this.button_SlabsOK.Name = "button_SlabsOK";
             this.button_SlabsOK.Size = new Size(0x4b, 0x17);
