@@ -305,6 +305,7 @@ namespace VALVONEX
             kt.SetAttributeValue("ls", ISBapp.setSnowNumText(LsType));  // 積雪時の地震、暴風 荷重割増
 
             cmd.Add(kt);
+            writeXmlBraceSetData(cmd);  // 水平分担率β、割増係数η
 
             doc.Add(cmd);
 

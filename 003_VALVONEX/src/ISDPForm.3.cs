@@ -166,6 +166,7 @@ namespace VALVONEX
 
         private int ISDataToBindingSource()
         {
+            bindingSource_Design.Position = 0;  // 行数が変わる前に先頭行へ
             ISDataToBindingSourceList();
             bindingSourceSetDataSource();
             return 0;
@@ -977,6 +978,7 @@ namespace VALVONEX
         {
             ISDPTreeView.csvImportToTreeNode(this.treeView1, IsDataList);   // ツリー表
             current = 0;
+            this.comboBox_TelriLix.SelectedIndex = -1;  //選択前の画面を先頭ページに書き込まない
             IsData = IsDataList.ElementAt(current); //先頭ページのデータ
             //ツリーのページ選択をSelectする
             ISDPTreeView.selectedNode(this.treeView1, IsData.Index);

@@ -35,7 +35,7 @@ namespace VALVONEX
             int nowSelectedIndex = Tv.SelectedNode.Index;
             if (nowSelectedIndex > 0) { nowSelectedIndex--; }
 
-            Tv.Nodes.Remove(Tv.SelectedNode);
+            Tv.SelectedNode.Remove();
 
             selectedNode(Tv, (int)Tv.Nodes[0].Nodes[nowSelectedIndex].Tag);
             return 0;
