@@ -63,7 +63,7 @@ namespace VALVONEX
             IsDataList.Clear();             // リストは全クリア
             IsNewDesign = true;             //データグリッド設定色そめ
             defaultValue();                 // ISDataの初期化
-            ISBapp.FilePath = "";           //ファイル名を初期化する
+            this.comboBox_TelriLix.SelectedIndex = -1;  //前の画面を新規データに書き込まない
             if (0 > UserConfig.readConfigXml(Common)) {
                 UserConfig.writeConfigXml(Common);
             }

@@ -658,6 +658,7 @@ namespace VALVONEX {
         /// 新規作成
         /// </summary>
         private void toolStripMenuItem_New_Click(object sender, EventArgs e) {
+            ISBapp.FilePath = "";   //ファイル名を初期化する
             this.newVALVONEX();
         }
         /// <summary>
@@ -784,6 +785,7 @@ namespace VALVONEX {
         /// toolStrip1 新規作成
         /// </summary>
         private void toolStripButton_New_Click(object sender, EventArgs e) {
+            ISBapp.FilePath = "";   //ファイル名を初期化する
             this.newVALVONEX();
         }
         /// <summary>

@@ -29,12 +29,16 @@ namespace VALVONEX.Tests
 		{
 			using (ISDPForm f = Ui.Main()) {
 				Ui.Call(f, "ReadXml", System.IO.Path.Combine(Ui.Dir, "data", "project.xml"));
+				Ui.Get<RadioButton>(f, "radioButton_Route2").Checked = true;
+				Ui.Get<Button>(f, "button_CommonOK").PerformClick();
 				ISBapp.FilePath = "old.xml";
 				Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_New").PerformClick();
 				TreeView tv = Ui.Get<TreeView>(f, "treeView1");
 				Assert.Equal(new[] { "C1[X1,Y1]" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 				Assert.Equal("", ISBapp.FilePath);
 				Assert.Single(Ui.Get<System.Collections.Generic.List<ISData>>(f, "IsDataList"));
+				Assert.Equal(Design.Route1, Ui.Get<CommonDesign>(f, "Common").Route);
+				Assert.True(Ui.Get<RadioButton>(f, "radioButton_Route1").Checked);
 			}
 		}
 
