@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VALVONEX.Tests
+{
+    /// <summary>
+    /// 印刷と印刷プレビュー（PDFプリンタ）
+    /// </summary>
+    public class PrintTests
+    {
+        /// <summary>
+        /// 3柱のプロジェクトを開き、印刷選択を有効にする
+        /// </summary>
+        static ISDPForm OpenProject()
+        {
+            ISDPForm f = Ui.Main();
+            using (Ui.AnswerMessages())
+            {
+                Ui.Call(f, "ReadXml", Path.Combine(Ui.Dir, "data", "project.xml"));
+            }
+            Ui.Get<Button>(f, "button_PrintSelect").PerformClick();
+            return f;
+        }
+
+        /// <summary>
+        /// ツリーで選んだ2柱がプレビューの2ページになる
+        /// </summary>
+        [Fact]
+        public void PreviewShowsAPagePerChosenColumn()
+        {
+            ISDPForm f = OpenProject();
+            TreeView tv = Ui.Get<TreeView>(f, "treeView1");
+            tv.Nodes[0].Nodes[0].Checked = tv.Nodes[0].Nodes[2].Checked = true;
+            int pages = 0;
+            Ui.OnShown<PrintPreviewDialog>(d => {
+                PreviewPrintController pc = new PreviewPrintController();
+                d.Document.PrintController = pc;
+                try { d.Document.Print(); pages = pc.GetPreviewPageInfo().Length; } catch { }
+                d.Close();
+            });
+            Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_PrintPreview").PerformClick();
+            Assert.Equal(2, pages);
+            f.Close();
+        }
+
+        /// <summary>
+        /// 選択なしは「ISベースが選択されていません」。選んだ2柱がPDFの2ページになり、計算した値が載る
+        /// </summary>
+        [Fact]
+        public void PrintWritesChosenColumnsToPdf()
+        {
+            ISDPForm f = OpenProject();
+            ToolStripMenuItem print = Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_Print");
+            Ui.Messages.Clear();
+            using (Ui.AnswerMessages())
+            {
+                print.PerformClick();
+            }
+            Assert.Equal(new[] { showMessage.ToStringExt(appText.NotSelect) }, Ui.Messages);
+
+            TreeView tv = Ui.Get<TreeView>(f, "treeView1");
+            tv.Nodes[0].Nodes[0].Checked = tv.Nodes[0].Nodes[2].Checked = true;
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            print.PerformClick();
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) > start) : null;
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(2000);
+            Process p2t = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p2t.StandardOutput.ReadToEnd();
+            File.Delete(pdf);
+
+            List<ISData> list = Ui.Get<List<ISData>>(f, "IsDataList");
+            Assert.Equal(2, text.Count(c => c == '\f'));
+            Assert.Contains("X1：Y1", text);
+            Assert.Contains("X3：Y1", text);
+            Assert.DoesNotContain("X2：Y1", text);
+            Assert.Contains(new BsUstress(list[0].UStress.First(u => u.Name.Contains("終局"))).Mu.ToString("f2"), text);
+            f.Close();
+        }
+    }
+}
