@@ -98,7 +98,7 @@ namespace VALVONEX
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            // 文字の位置が単位変換されない環境(Mono)でも線と揃うよう、描画先そのものの単位で描く
+            // 文字の位置に単位の換算が効かない描画先でも線と揃うよう、描画先そのものの単位で描く
             // （プレビューは画素、プリンタはポイント 1mm = 72/25.4pt）
             if (((PrintDocument)sender).PrintController.IsPreview)
             {
@@ -114,23 +114,17 @@ namespace VALVONEX
             IsPrintJob = true;
             IsBindPrint = IsBind;
             PageNo++;
-            try
+            if (IsBind)
             {
-                if (IsBind)
-                {
-                    drawBindPage(g);
-                }
-                else
-                {
-                    drawColumnPage(g, PageList[DataNo]);
-                    DataNo++;
-                }
+                drawBindPage(g);
             }
-            finally
+            else
             {
-                IsPrintJob = false;
-                IsBindPrint = false;
+                drawColumnPage(g, PageList[DataNo]);
+                DataNo++;
             }
+            IsPrintJob = false;
+            IsBindPrint = false;
             e.HasMorePages = DataNo < PageList.Count;
         }
 
@@ -345,7 +339,7 @@ namespace VALVONEX
         {
             if (!Rows.Any()) return Top;
             Pen Pn = new Pen(Color.Black, 0.1f * (float)VD.logx);
-            StringFormat Sf = new StringFormat();
+            StringFormat Sf = new StringFormat(StringFormatFlags.NoWrap);
 
             int y = Top;
             if (Title != "")
