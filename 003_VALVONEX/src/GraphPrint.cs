@@ -285,7 +285,7 @@ namespace VALVONEX
         }
 
         /// <summary>
-        /// 判定の行：印刷する応力で曲げ・せん断・下限軸力のNGを数える
+        /// 判定の行：画面と同じく全ての設計応力で曲げ・せん断・下限軸力のNGを数える
         /// </summary>
         private int drawJudgeRow(Graphics g, int y, ISData Data)
         {
@@ -293,7 +293,7 @@ namespace VALVONEX
             int fQ = 0;
             int fNs = 0;
             int fNu = 0;
-            foreach (StressSetData st in Data.DStress.Where(s => s.IsPeintLwType(Data.printLwType)))
+            foreach (StressSetData st in Data.DStress)
             {
                 fM += TelriLixStressSet.checkPrintMNDstress(Data, st.Type, st.Mxi * 1000.0 * 1000.0, st.Ni * 1000.0);
                 TelriLixStressSet.checkPrintLAF(st, ref fNs, ref fNu);

@@ -217,9 +217,9 @@ namespace VALVONEX
 		void button_SlabXYOK_Click(object sender, EventArgs e)
 		{
 			// The chosen radio button is read into the data before the panel closes. Only OK
-			// recalculates shear through getQuerkraftParam; Cancel just flips the panel and
-			// redraws. Because OK and Cancel also flip rather than set the collapsed state, they
-			// assume the panel is open when clicked.
+			// recalculates shear through getQuerkraftParam; Cancel sets the radio buttons back from
+			// the data, flips the panel and redraws. Because OK and Cancel also flip rather than set
+			// the collapsed state, they assume the panel is open when clicked.
 			getCheckedSlabRadio();
 			
 			//splitContainer6の表示状態を反転させます
@@ -231,6 +231,7 @@ namespace VALVONEX
 		
 		void button_SlabXYCancell_Click(object sender, EventArgs e)
 		{
+			setCheckedSlabRadio();	//Slabコントロールグループをデータの状態に戻す
 			//splitContainer6の表示状態を反転させます
             splitContainer6.Panel1Collapsed = !splitContainer6.Panel1Collapsed;
             
@@ -392,16 +393,15 @@ namespace VALVONEX
 		void ISDPForm_DragDrop(object sender, DragEventArgs e)
 		{
 			// dragDropPreCheck returns the file extension and writes the path into title. An XML
-			// load keeps that path as FilePath, while a CSV load clears it. Any other extension
-			// empties title, which shows the NotRead message, and the empty title is still passed
-			// to setApplicationTitlle.
+			// load that ReadXml accepts keeps that path as FilePath, while a CSV load clears it. Any
+			// other extension empties title, which shows the NotRead message, and the empty title is
+			// still passed to setApplicationTitlle.
 			string title = "";
 			
 			// 処理プロセスチェック
 			switch(Utl.dragDropPreCheck(e, ref title)) {
 				case ".xml":
-					ReadXml(title);
-					ISBapp.FilePath = title;
+					ISBapp.FilePath = (0 < ReadXml(title)) ? title : "";
 					break;
 				case ".csv":
 					LoadFileCSV(title,true);

@@ -940,7 +940,7 @@ namespace VALVONEX
         {
             ISBapp.FilePath = Utl.openFileDialogToPath(showMessage.ToStringExt(appText.FilterXml));
             if (string.IsNullOrEmpty(ISBapp.FilePath)) { return -1; }
-            ReadXml(ISBapp.FilePath);
+            if (0 >= ReadXml(ISBapp.FilePath)) { ISBapp.FilePath = ""; }  //読込めない場合はファイル名を初期化する
             return VALVONEXRefresh();
         }
 

@@ -217,6 +217,7 @@ namespace VALVONEX
         private int columnDelete()//treeViewから列の削除
         {
             if (ISDPTreeView.nodeCount(treeView1) < 2) { return -1; }//ノードが1つの時は無効
+            if (treeView1.SelectedNode?.Parent == null) { return -1; }//ルートノード選択時は無効
             IsData.IsSaveflag = false;
 
             ISDPTreeView.removeTreeNode(treeView1);

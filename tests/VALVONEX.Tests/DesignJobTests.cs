@@ -103,6 +103,18 @@ namespace VALVONEX.Tests
 		}
 
 		[Fact]
+		public void DeletingWithTheRootSelectedRemovesNoColumn()
+		{
+			using (ISDPForm f = Open()) {
+				TreeView tv = Ui.Get<TreeView>(f, "treeView1");
+				tv.SelectedNode = tv.Nodes[0];
+				Ui.Get<Button>(f, "button_ColumnDelete").PerformClick();
+				Assert.Equal(3, Nodes(f).Count);
+				Assert.All(Ui.Get<List<ISData>>(f, "IsDataList"), d => Assert.True(d.IsSaveflag));
+			}
+		}
+
+		[Fact]
 		public void EachColumnKeepsItsOwnData()
 		{
 			using (ISDPForm f = Open()) {
@@ -169,6 +181,21 @@ namespace VALVONEX.Tests
 				Assert.Equal(50, d.Clm.Mortar);
 				Assert.Equal("50", Ui.Get<TextBox>(f, "textBox_mortar").Text);
 				Assert.Single(Ui.Messages, m => m.Contains("30～50"));
+			}
+		}
+
+		[Fact]
+		public void SlabDirectionCancelKeepsTheColumnsSlab()
+		{
+			using (ISDPForm f = Open()) {
+				ISData d = Ui.Get<ISData>(f, "IsData");
+				double qu = d.UStress[0].Qu;
+				Ui.Get<RadioButton>(f, "radioButton_xy5").PerformClick();
+				Ui.Get<Button>(f, "button_SlabXYCancell").PerformClick();
+				Ui.Get<TreeView>(f, "treeView1").SelectedNode = Nodes(f)[1];
+				Ui.Get<TreeView>(f, "treeView1").SelectedNode = Nodes(f)[0];
+				Assert.Equal(SlabRC.None, d.Clm.slabXY);
+				Assert.Equal(qu, d.UStress[0].Qu);
 			}
 		}
 

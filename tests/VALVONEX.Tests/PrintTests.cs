@@ -18,15 +18,37 @@ namespace VALVONEX.Tests
         /// <summary>
         /// 3柱のプロジェクトを開き、印刷選択を有効にする
         /// </summary>
-        static ISDPForm OpenProject()
+        static ISDPForm OpenProject(string path = null)
         {
             ISDPForm f = Ui.Main();
             using (Ui.AnswerMessages())
             {
-                Ui.Call(f, "ReadXml", Path.Combine(Ui.Dir, "data", "project.xml"));
+                Ui.Call(f, "ReadXml", path ?? Path.Combine(Ui.Dir, "data", "project.xml"));
             }
             Ui.Get<Button>(f, "button_PrintSelect").PerformClick();
             return f;
+        }
+
+        /// <summary>
+        /// 印刷してPDFプリンタが書いたPDFの文字を読む
+        /// </summary>
+        static string PrintedText(ToolStripMenuItem print)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            print.PerformClick();
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) > start) : null;
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(2000);
+            Process p2t = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p2t.StandardOutput.ReadToEnd();
+            File.Delete(pdf);
+            return text;
         }
 
         /// <summary>
@@ -67,20 +89,7 @@ namespace VALVONEX.Tests
 
             TreeView tv = Ui.Get<TreeView>(f, "treeView1");
             tv.Nodes[0].Nodes[0].Checked = tv.Nodes[0].Nodes[2].Checked = true;
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            print.PerformClick();
-            string pdf = null;
-            for (int i = 0; i < 60 && pdf == null; i++)
-            {
-                Thread.Sleep(500);
-                pdf = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) > start) : null;
-            }
-            Assert.NotNull(pdf);
-            Thread.Sleep(2000);
-            Process p2t = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string text = p2t.StandardOutput.ReadToEnd();
-            File.Delete(pdf);
+            string text = PrintedText(print);
 
             List<ISData> list = Ui.Get<List<ISData>>(f, "IsDataList");
             Assert.Equal(2, text.Count(c => c == '\f'));
@@ -88,6 +97,23 @@ namespace VALVONEX.Tests
             Assert.Contains("X3：Y1", text);
             Assert.DoesNotContain("X2：Y1", text);
             Assert.Contains(new BsUstress(list[0].UStress.First(u => u.Name.Contains("終局"))).Mu.ToString("f2"), text);
+            f.Close();
+        }
+
+        /// <summary>
+        /// 短期を暴風時とし、画面でNGの暴風時の曲げは判定の行でもNGに数える
+        /// </summary>
+        [Fact]
+        public void JudgeRowCountsTheWindNGOfTheWindow()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(Ui.Dir, "data", "project.xml")).Replace("lw=\"0\"", "lw=\"1\"").Replace("<BPWXL Ni=\"20\" Mxi=\"8\"", "<BPWXL Ni=\"20\" Mxi=\"500\""));
+            ISDPForm f = OpenProject(path);
+            File.Delete(path);
+            Assert.Contains(Ui.Get<List<BsStress>>(f, "BsStressList"), s => s.Case.Contains("暴風") && s.Flag == "NG");
+            Ui.Get<TreeView>(f, "treeView1").Nodes[0].Nodes[0].Checked = true;
+            string text = PrintedText(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_Print"));
+            Assert.Contains("1 件／0 件", text);
             f.Close();
         }
     }

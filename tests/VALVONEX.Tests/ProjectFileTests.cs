@@ -42,6 +42,20 @@ namespace VALVONEX.Tests
 		}
 
 		[Fact]
+		public void RefusedDroppedProjectIsNoSaveTarget()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+			File.WriteAllText(path, File.ReadAllText(Data("project.xml")).Replace("ver=\"4.1\"", "ver=\"3.0\""));
+			using (Ui.AnswerMessages())
+			using (ISDPForm f = Ui.Main()) {
+				DataObject o = new DataObject(DataFormats.FileDrop, new[] { path });
+				Ui.Call(f, "ISDPForm_DragDrop", f, new DragEventArgs(o, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal("", ISBapp.FilePath);
+			}
+			File.Delete(path);
+		}
+
+		[Fact]
 		public void SavedProjectReopensTheSame()
 		{
 			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
