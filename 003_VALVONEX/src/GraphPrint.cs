@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace VALVONEX
 {
     /// <summary>
-    /// Ｍ－Ｎ図と検定表の印刷（１柱を１ページ、結合印刷は全柱を続けて）
+    /// Ｍ－Ｎ図と検定表の印刷（１柱を短期荷重ごとに１ページ、結合印刷は全柱を続けて）
     /// </summary>
     public class GraphPrint
     {
@@ -80,6 +80,13 @@ namespace VALVONEX
         {
             this.Cmd = Common;
             this.PageList = PrintList.Where(d => d.IsSaveflag && !d.Clm.IsNotSelectTelriLix()).ToList();
+            if (!IsBind)
+            {
+                // 柱ごとに短期荷重（地震時、暴風時、積雪時）の１ページずつ
+                this.PageList = this.PageList.SelectMany(d => new ShortLoad[] { ShortLoad.Eearth, ShortLoad.Wind, ShortLoad.Snow }
+                    .Where(t => Common.LwType.HasFlag(t))
+                    .Select(t => { ISData Page = new ISData(); Page.Copy(d); Page.printLwType = t; return Page; })).ToList();
+            }
             this.IsBind = IsBind;
 
             PrintDocument Pd = new PrintDocument();
@@ -229,7 +236,7 @@ namespace VALVONEX
             {
                 ISData Data = PageList[DataNo];
                 List<BindStress> BsList = new List<BindStress>();
-                BindStress.ISDataToBsList(Data.Clm, Data.DStress.Where(s => s.IsPeintLwType(Data.printLwType)), BsList);
+                BindStress.ISDataToBsList(Data.Clm, Data.DStress, BsList);
 
                 int Height = gdp.PJH + Math.Max(62, gdp.PJH + (BsList.Count + 1) * gdp.SSH) + 3;
                 if (Count > 0 && y + Height > PageBottom) break;

@@ -101,18 +101,20 @@ namespace VALVONEX.Tests
         }
 
         /// <summary>
-        /// 短期を暴風時とし、画面でNGの暴風時の曲げは判定の行でもNGに数える
+        /// 短期を地震時と暴風時とし、1柱が短期荷重ごとの2ページになる。画面でNGの暴風時の曲げは検定表に載り、判定の行でもNGに数える
         /// </summary>
         [Fact]
-        public void JudgeRowCountsTheWindNGOfTheWindow()
+        public void EachShortLoadPrintsItsPageWithTheWindNGOfTheWindow()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
-            File.WriteAllText(path, File.ReadAllText(Path.Combine(Ui.Dir, "data", "project.xml")).Replace("lw=\"0\"", "lw=\"1\"").Replace("<BPWXL Ni=\"20\" Mxi=\"8\"", "<BPWXL Ni=\"20\" Mxi=\"500\""));
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(Ui.Dir, "data", "project.xml")).Replace("lw=\"0\"", "lw=\"0,1\"").Replace("<BPWXL Ni=\"20\" Mxi=\"8\"", "<BPWXL Ni=\"20\" Mxi=\"500\""));
             ISDPForm f = OpenProject(path);
             File.Delete(path);
-            Assert.Contains(Ui.Get<List<BsStress>>(f, "BsStressList"), s => s.Case.Contains("暴風") && s.Flag == "NG");
+            BsStress ng = Ui.Get<List<BsStress>>(f, "BsStressList").First(s => s.Case.Contains("暴風") && s.Flag == "NG");
             Ui.Get<TreeView>(f, "treeView1").Nodes[0].Nodes[0].Checked = true;
             string text = PrintedText(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_Print"));
+            Assert.Equal(2, text.Count(c => c == '\f'));
+            Assert.Contains(ng.M.ToString("f2"), text);
             Assert.Contains("1 件／0 件", text);
             f.Close();
         }
