@@ -31,6 +31,11 @@ namespace VALVONEX
         private bool IsBind;
         private int DataNo;
         private int PageNo;
+        /// <summary>
+        /// 柱ページの表の行数（左、右）：前のページまでに描いた行と、このページで数えた行
+        /// </summary>
+        private int[] RowDone = new int[2];
+        private int[] RowSeen = new int[2];
 
         private Font FontTitle = new Font("MS UI Gothic", 11);
         private Font FontText = new Font("MS UI Gothic", 7);
@@ -100,6 +105,8 @@ namespace VALVONEX
         {
             DataNo = 0;
             PageNo = 0;
+            RowDone = new int[2];
+            RowSeen = new int[2];
         }
 
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
@@ -128,7 +135,12 @@ namespace VALVONEX
             else
             {
                 drawColumnPage(g, PageList[DataNo]);
-                DataNo++;
+                if (RowDone.SequenceEqual(RowSeen))
+                {
+                    DataNo++;
+                    RowDone = new int[2];
+                }
+                RowSeen = new int[2];
             }
             IsPrintJob = false;
             IsBindPrint = false;
@@ -138,7 +150,7 @@ namespace VALVONEX
         #region ページ
 
         /// <summary>
-        /// １柱分のページ：共通条件、柱の仕様とベース、Ｍ－Ｎ図、検定表
+        /// １柱分のページ：共通条件、柱の仕様とベース、Ｍ－Ｎ図、検定表（入らない行は次のページに柱記号の行と続ける）
         /// </summary>
         private void drawColumnPage(Graphics g, ISData Data)
         {
@@ -151,21 +163,24 @@ namespace VALVONEX
 
             y = drawSpecRow(g, y, "柱記号", Data.Clm.Cname, "通り芯", Data.Clm.CommentX + "：" + Data.Clm.CommentY,
                 "形式", Data.IsHingeType ? "ヒンジ" : "全塑性");
-            y = drawSpecRow(g, y, "柱種別", CType[ISBapp.getColumnToIndex(Data.Clm.SteelType)],
-                "鋼材", Data.Clm.McstName + " (F=" + Data.Clm.McstF + ")", "断面", Data.Clm.Ctitle);
-            y = drawSpecRow(g, y, "ISベース", Data.Clm.BpName, "基礎Fc", Data.Clm.Mcon + " N/mm2",
-                "CFT", Data.Clm.IsCFTSq ? "Fc=" + Data.Clm.MconCFT + " N/mm2" : "なし");
-            y = drawSpecRow(g, y, "ベースPL", Data.BpDB.Bp_Width + "×" + Data.BpDB.Bp_Length + "×" + Data.BpDB.Bp_Thickness,
-                "アンカーボルト", Data.BpDB.AB_name, "回転剛性", "Kx=" + Data.BpDB.Kbs_s + " Ky=" + Data.BpDB.Kbs_w);
-            y = drawSpecRow(g, y, "スラブ厚", Data.Clm.SlabHs + " mm", "スラブFc", Data.Clm.SlabFc + " N/mm2",
-                "モルタル厚", Data.Clm.Mortar + " mm");
-            y = drawSpecRow(g, y, "スラブX", SlabX, "スラブY", SlabY, "", "");
-            y = drawJudgeRow(g, y, Data);
+            if (RowDone.Sum() == 0)
+            {
+                y = drawSpecRow(g, y, "柱種別", CType[ISBapp.getColumnToIndex(Data.Clm.SteelType)],
+                    "鋼材", Data.Clm.McstName + " (F=" + Data.Clm.McstF + ")", "断面", Data.Clm.Ctitle);
+                y = drawSpecRow(g, y, "ISベース", Data.Clm.BpName, "基礎Fc", Data.Clm.Mcon + " N/mm2",
+                    "CFT", Data.Clm.IsCFTSq ? "Fc=" + Data.Clm.MconCFT + " N/mm2" : "なし");
+                y = drawSpecRow(g, y, "ベースPL", Data.BpDB.Bp_Width + "×" + Data.BpDB.Bp_Length + "×" + Data.BpDB.Bp_Thickness,
+                    "アンカーボルト", Data.BpDB.AB_name, "回転剛性", "Kx=" + Data.BpDB.Kbs_s + " Ky=" + Data.BpDB.Kbs_w);
+                y = drawSpecRow(g, y, "スラブ厚", Data.Clm.SlabHs + " mm", "スラブFc", Data.Clm.SlabFc + " N/mm2",
+                    "モルタル厚", Data.Clm.Mortar + " mm");
+                y = drawSpecRow(g, y, "スラブX", SlabX, "スラブY", SlabY, "", "");
+                y = drawJudgeRow(g, y, Data);
 
-            // Ｍ－Ｎ図（H形鋼はX・Yの２方向）
-            y += 3;
-            drawMNGraph(g, new Rectangle(VD.Conv(gdp.CLM0, y), new Size(VD.ConvX(174), VD.ConvY(95))), Data);
-            y += 95 + 3;
+                // Ｍ－Ｎ図（H形鋼はX・Yの２方向）
+                y += 3;
+                drawMNGraph(g, new Rectangle(VD.Conv(gdp.CLM0, y), new Size(VD.ConvX(174), VD.ConvY(95))), Data);
+                y += 95 + 3;
+            }
 
             // 左：設計用応力、応力の検定、ブレース応力
             int yL = y;
@@ -174,14 +189,14 @@ namespace VALVONEX
             gdp.setDesignColumn(0);
             yL = drawTable(g, yL, "設計用応力", new int[] { gdp.cl0, gdp.cl1, gdp.cl2, gdp.cl3, gdp.cl4, gdp.cl5, gdp.cl6, gdp.cl7 },
                 new string[] { "ケース", "Nx", "Mx", "Qx", "Ny", "My", "Qy" },
-                BsDataList.Select(b => new string[] { b.Case, toText(b.Nx), toText(b.Mx), toText(b.Qx), toText(b.Ny), toText(b.My), toText(b.Qy) }));
+                BsDataList.Select(b => new string[] { b.Case, toText(b.Nx), toText(b.Mx), toText(b.Qx), toText(b.Ny), toText(b.My), toText(b.Qy) }), 0);
 
             List<BsStress> BsStressList = new List<BsStress>();
             BsStress.ISDataToBsList(Data.DStress.Where(s => s.IsPeintLwType(Data.printLwType)).ToList(), BsStressList);
             gdp.setStressColumn(0);
             yL = drawTable(g, yL, "設計用応力の検定", new int[] { gdp.cl0, gdp.cl2, gdp.cl3, gdp.cl4, gdp.cl5, gdp.cl7 },
                 new string[] { "ケース", "N", "M", "Q", "判定" },
-                BsStressList.Select(b => new string[] { b.Lcase + " " + b.Case, toText(b.N), toText(b.M), toText(b.Q), b.Flag }));
+                BsStressList.Select(b => new string[] { b.Lcase + " " + b.Case, toText(b.N), toText(b.M), toText(b.Q), b.Flag }), 0);
 
             if (Data.HasBrace)
             {
@@ -193,7 +208,7 @@ namespace VALVONEX
                 gdp.setBraceColumn(0);
                 drawTable(g, yL, "ブレース応力", new int[] { gdp.cl0, gdp.cl1, gdp.cl2, gdp.cl3, gdp.cl4, gdp.cl5, gdp.cl6, gdp.cl7, gdp.cl8 },
                     new string[] { "ケース", "Nx", "Mx", "Qx", "Ny", "My", "Qy", "部位" },
-                    BraceStressList.Select(b => new string[] { b.Case, toText(b.Nx), toText(b.Mx), toText(b.Qx), toText(b.Ny), toText(b.My), toText(b.Qy), b.Parts }));
+                    BraceStressList.Select(b => new string[] { b.Case, toText(b.Nx), toText(b.Mx), toText(b.Qx), toText(b.Ny), toText(b.My), toText(b.Qy), b.Parts }), 0);
             }
 
             // 右：終局時（ブレース付きはブレース配置）、せん断
@@ -205,7 +220,7 @@ namespace VALVONEX
                 gdp.setUstressColumn(92);
                 yR = drawTable(g, yR, "終局時", new int[] { gdp.cl0, gdp.cl1, gdp.cl2, gdp.cl3, gdp.cl4, gdp.cl5, gdp.cl7 },
                     new string[] { "ケース", "N", "Mu", "αMpc", "Mpc", "判定" },
-                    BsUstressList.Select(b => new string[] { b.Case, toText(b.N), toText(b.Mu), toText(b.aMpc), toText(b.Mpc), b.Flag1 }));
+                    BsUstressList.Select(b => new string[] { b.Case, toText(b.N), toText(b.Mu), toText(b.aMpc), toText(b.Mpc), b.Flag1 }), 1);
             }
             else
             {
@@ -214,7 +229,7 @@ namespace VALVONEX
                 gdp.setBraceInfoColumn(92);
                 yR = drawTable(g, yR, "ブレース配置", new int[] { gdp.cl0, gdp.cl2, gdp.cl4, gdp.cl6, gdp.cl8, gdp.cl10 },
                     new string[] { "部位", "角度", "h", "L1", "δ" },
-                    BrDataList.Select(b => new string[] { b.Parts, toText(b.ThetaV), toText(b.h), toText(b.L1), toText(b.delta) }));
+                    BrDataList.Select(b => new string[] { b.Parts, toText(b.ThetaV), toText(b.h), toText(b.L1), toText(b.delta) }), 1);
             }
 
             List<BsQstress> BsQstressList = new List<BsQstress>();
@@ -222,7 +237,7 @@ namespace VALVONEX
             gdp.setQstressColumn(92);
             drawTable(g, yR, "せん断", new int[] { gdp.cl0, gdp.cl1, gdp.cl2, gdp.cl4, gdp.cl5 },
                 new string[] { "ケース", "ABS(Q)", "せん断耐力", "判定" },
-                BsQstressList.Select(b => new string[] { b.Case, toText(b.absQ), toText(b.Q), b.Flag }));
+                BsQstressList.Select(b => new string[] { b.Case, toText(b.absQ), toText(b.Q), b.Flag }), 1);
         }
 
         /// <summary>
@@ -341,9 +356,18 @@ namespace VALVONEX
         /// </summary>
         /// <param name="Top">表題の位置(mm)</param>
         /// <param name="Clm">列の左端(mm)、最後は右端</param>
+        /// <param name="Side">柱ページの左(0)・右(1)。PageBottomを越える行とその後の表は次のページに送る</param>
         /// <returns>次の表の位置(mm)</returns>
-        private int drawTable(Graphics g, int Top, string Title, int[] Clm, string[] Header, IEnumerable<string[]> Rows)
+        private int drawTable(Graphics g, int Top, string Title, int[] Clm, string[] Header, IEnumerable<string[]> Rows, int Side = -1)
         {
+            if (Side >= 0)
+            {
+                // 前のページまでに描いた行を除き、表題と見出し行の下に入るだけ描く
+                int Seen = RowSeen[Side];
+                RowSeen[Side] += Rows.Count();
+                Rows = RowDone[Side] < Seen ? new string[0][] : Rows.Skip(RowDone[Side] - Seen).TakeWhile((r, i) => Top + gdp.SSH * (i + 3) <= PageBottom).ToList();
+                RowDone[Side] += Rows.Count();
+            }
             if (!Rows.Any()) return Top;
             Pen Pn = new Pen(Color.Black, 0.1f * (float)VD.logx);
             StringFormat Sf = new StringFormat(StringFormatFlags.NoWrap);

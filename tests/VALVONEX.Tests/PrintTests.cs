@@ -118,5 +118,27 @@ namespace VALVONEX.Tests
             Assert.Contains("1 件／0 件", text);
             f.Close();
         }
+
+        /// <summary>
+        /// ルート2で4方向にブレースの付くH形鋼の柱は、ブレース応力の表が用紙に入らず2ページ目に続き、最後のY下方向の地震Rの行も載る
+        /// </summary>
+        [Fact]
+        public void BraceRowsPastThePageBottomGoOnTheNextPage()
+        {
+            string braces = string.Concat(new[] { "X 右", "X 左", "Y 上", "Y 下" }.Select(d => "<BraceData position=\"" + d + "\" l1=\"100\" h=\"150\" θv=\"45\">"
+                + (d == "Y 下" ? "<BREYR Ni=\"43.21\" Myi=\"0\" Qyi=\"0\" />" : "") + "</BraceData>"));
+            string xml = File.ReadAllText(Path.Combine(Ui.Dir, "data", "project.xml")).Replace("<Route>3</Route>", "<Route>2</Route>")
+                .Replace("<TelriLixDesign id=\"2\">\n    <Brace>0</Brace>", "<TelriLixDesign id=\"2\">\n    <Brace>1</Brace>");
+            int end = xml.LastIndexOf("</TelriLixDesign>");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path, xml.Substring(0, end) + "<BraceSetData betax=\"0.3\" betay=\"0.3\" etax=\"1\" etay=\"1\">" + braces + "</BraceSetData>" + xml.Substring(end));
+            ISDPForm f = OpenProject(path);
+            File.Delete(path);
+            Ui.Get<TreeView>(f, "treeView1").Nodes[0].Nodes[2].Checked = true;
+            string text = PrintedText(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_Print"));
+            Assert.Equal(2, text.Count(c => c == '\f'));
+            Assert.Contains("43.21", text.Split('\f')[1]);
+            f.Close();
+        }
     }
 }
