@@ -114,6 +114,7 @@ namespace VALVONEX
             DebugWriteLine(this.STKN490, "STKN490", ref sb);
             DebugWriteLine(this.H_400, "H_400", ref sb);
             DebugWriteLine(this.H_490, "H_490", ref sb);
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
         }
         private void DebugWriteLine(string[] SizeArray, string Name, ref StringBuilder sb)
         {
@@ -175,6 +176,7 @@ namespace VALVONEX
             int i = 0;
             foreach (var s in elems.Skip(1))
             {
+                if (i >= StThickness.Length) { Array.Resize(ref StThickness, i + 1); }
                 StThickness[i] = s;
                 i++;
             }
@@ -403,8 +405,10 @@ namespace VALVONEX
             }
             else if (ccType == Column.Cr)
             {
-                if (McstName == "STK400" || McstName == "STKN400") { aStrThickness = SizeTag.STK400; }
-                else if (McstName == "STK490" || McstName == "STKN490") { aStrThickness = SizeTag.STK490; }
+                if (McstName == "STK400") { aStrThickness = SizeTag.STK400; }
+                else if (McstName == "STKN400") { aStrThickness = SizeTag.STKN400; }
+                else if (McstName == "STK490") { aStrThickness = SizeTag.STK490; }
+                else if (McstName == "STKN490") { aStrThickness = SizeTag.STKN490; }
             }
             else if (ISbAppEx.IsHsection(ccType))
             {
