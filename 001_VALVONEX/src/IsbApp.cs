@@ -231,7 +231,7 @@ namespace VALVONEX
             return SnowENum switch
             {
                 Snow.Normal => "0",
-                Snow.Large => "1",
+                Snow.Large => "2",
                 _ => "0",
             };
         }
