@@ -1105,7 +1105,7 @@ namespace VALVONEX
             double DdividedByPlus = (D / 2.0 - d1) * (D / 2.0 - d1);
             if (N == 0)
             {
-                ret = Toyu * d1 + Nyu * DdividedByPlus / (2 * D);
+                ret = 2 * Toyu * d1 + Nyu * DdividedByPlus / (2 * D);
             }
             else
             {
