@@ -1405,6 +1405,7 @@ namespace VALVONEX
             sb.Append(U_4_b.ToString()).Append("\t");
             sb.Append(U_5_a.ToString()).Append("\t");
             sb.Append(U_5_b.ToString());
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
         }
 
         #endregion
