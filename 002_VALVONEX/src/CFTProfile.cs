@@ -163,7 +163,7 @@ namespace VALVONEX
 			{
 				//中立軸が内部にある場合
 				Cxu = D * Gamma * fu;
-				Cxn = D * D * D * fu * (Gamma / D - Gamma * Gamma / (D * D));
+				Cxn = D * D * D * fu * (Gamma / D - Gamma * Gamma / (D * D)) / 2.0;
 				N = Cxu;
 				M = Cxn;
 			}
