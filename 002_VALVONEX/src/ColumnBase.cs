@@ -848,7 +848,7 @@ namespace VALVONEX
             {
                 var items = line.Split(',');
 
-                if (items.Length >= 7)
+                if (items.Length >= 9)
                 {
                     var tdeg = utl.TryConvertToDouble(items[7]);
 
