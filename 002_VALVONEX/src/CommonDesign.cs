@@ -678,7 +678,7 @@ namespace VALVONEX
         /// <returns></returns>
         private int getSlabXY(string Slab)
         {
-            this.slabXY &= ~SlabRC.False;           //False指定を消しておく
+            this.slabXY &= ~(SlabRC.False | SlabRC.None);   //False・None指定を消しておく
 
             if (Slab.Contains(SlabRC.None.ToString()))
             {
@@ -703,7 +703,7 @@ namespace VALVONEX
         /// <returns></returns>
         private int getSlabXY(int SlabX, int SlabY)
         {
-            this.slabXY &= ~SlabRC.False;               //False指定を消しておく
+            this.slabXY &= ~(SlabRC.False | SlabRC.None);   //False・None指定を消しておく
 
             if (SlabX == 0 || SlabY == 0)
             {
