@@ -187,6 +187,10 @@ namespace VALVONEX {
                 Outstr = "CnBCR";
             } else if (DBname.Contains(CnBCP)) {
                 Outstr = "CnBCP";
+            } else if (DBname.Contains(CnSTK)) {
+                Outstr = "CnSTK";
+            } else if (DBname.Contains(CnHJIS)) {
+                Outstr = "CnHJIS";
             } else if (DBname.Contains(ISDB_SP)) {
                 Outstr = "ISDB_SP";
             } else if (DBname.Contains(ISDB_SPT)) {
@@ -216,12 +220,12 @@ namespace VALVONEX {
             try {
                 // IBsizeTbl - csvファイルの読み込み ～ ISDPデータ取得
                 if (existsDBtable(IbSizeTbl, ref UserConfig.IBsizeDB, ref Sb, ref FindFile)) {
-                    GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeDB, ref IBsizeTbl);    // 材種テーブルから対応材種データ取得
+                    err += tryImport(() => GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeDB, ref IBsizeTbl));    // 材種テーブルから対応材種データ取得
                 } else {
                     err++;
                 }
                 if (existsDBtable(IbSizeTblHinge, ref UserConfig.IBsizeHingeDB, ref Sb, ref FindFile)) {
-                    GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeHingeDB, ref IBhingeTbl);    // 材種テーブルから対応材種データ取得
+                    err += tryImport(() => GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeHingeDB, ref IBhingeTbl));    // 材種テーブルから対応材種データ取得
                 } else {
                     err++;
                 }
@@ -236,85 +240,85 @@ namespace VALVONEX {
             int err = 0;
             try {
                 if (existsDBtable(CnBCP, ref UserConfig.CnTbBCP, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCP, ref CnTableBCP);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCP, ref CnTableBCP));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnSHC, ref UserConfig.CnTbSHC, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSHC, ref CnTableSHC);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSHC, ref CnTableSHC));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnSQ_SMSN, ref UserConfig.CnTbSQ_SMSN, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_SMSN, ref CnTableSQ_SMSN);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_SMSN, ref CnTableSQ_SMSN));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnSTKR, ref UserConfig.CnTbSTKR, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSTKR, ref CnTableSTKR);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSTKR, ref CnTableSTKR));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnBCR, ref UserConfig.CnTbBCR, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCR, ref CnTableBCR);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCR, ref CnTableBCR));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnTSC, ref UserConfig.CnTbTSC, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbTSC, ref CnTableTSC);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbTSC, ref CnTableTSC));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnBCHT, ref UserConfig.CnTbBCHT, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCHT, ref CnTableBCHT);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCHT, ref CnTableBCHT));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnBSH, ref UserConfig.CnTbBSH, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBSH, ref CnTableBSH);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBSH, ref CnTableBSH));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnUBCR, ref UserConfig.CnTbUBCR, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbUBCR, ref CnTableUBCR);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbUBCR, ref CnTableUBCR));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnSQ_G, ref UserConfig.CnTbSQ_G, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_G, ref CnTableSQ_G);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_G, ref CnTableSQ_G));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnJBCR, ref UserConfig.CnTbJBCR, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbJBCR, ref CnTableJBCR);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbJBCR, ref CnTableJBCR));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnTMCP, ref UserConfig.CnTbTMCP, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbTMCP, ref CnTableTMCP);
+                    err += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbTMCP, ref CnTableTMCP));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnSTK, ref UserConfig.CnTbSTK, ref Sb, ref FindFile)) {
-                    GenSteel.ImportSteelTubes(UserConfig.CnTbSTK, ref CnTableSTK);
+                    err += tryImport(() => GenSteel.ImportSteelTubes(UserConfig.CnTbSTK, ref CnTableSTK));
                 } else {
                     err++;
                 }
 
                 if (existsDBtable(CnHJIS, ref UserConfig.CnTbHJIS, ref Sb, ref FindFile)) {
-                    GenSteel.ImportHsections(UserConfig.CnTbHJIS, ref CnTableHJIS);
+                    err += tryImport(() => GenSteel.ImportHsections(UserConfig.CnTbHJIS, ref CnTableHJIS));
                 } else {
                     err++;
                 }
@@ -346,7 +350,12 @@ namespace VALVONEX {
 
         static int getBpTable(string DBname, ref string UcDBname, ref List<TelriLixDB> BpTable, ref StringBuilder Sb, ref bool FindFile) {
             if (existsDBtable(DBname, ref UcDBname, ref Sb, ref FindFile)) {
-                GenTelriLix.ImportBplateDB(UcDBname, ref BpTable);
+                try {
+                    GenTelriLix.ImportBplateDB(UcDBname, ref BpTable);
+                } catch (Exception ex) {
+                    showMessage.Exception(ex);
+                    return 1;
+                }
             } else {
                 return 1;
             }
@@ -355,11 +364,27 @@ namespace VALVONEX {
 
         static int getABoltTable(string DBname, ref string UcDBname, ref List<ABoltDB> ABoltTable, ref StringBuilder Sb, ref bool FindFile) {
             if(existsDBtable(DBname, ref UcDBname, ref Sb, ref FindFile)) {
-                GenTelriLix.ImportABoltDB(UcDBname, ref ABoltTable);
+                try {
+                    GenTelriLix.ImportABoltDB(UcDBname, ref ABoltTable);
+                } catch (Exception ex) {
+                    showMessage.Exception(ex);
+                    return 1;
+                }
             } else {
                 return 1;
             }
             return 0;
+        }
+
+        // インポート実行(例外時は1を返す)
+        private static int tryImport(Action import) {
+            try {
+                import();
+                return 0;
+            } catch (Exception ex) {
+                showMessage.Exception(ex);
+                return 1;
+            }
         }
 
         static void debugWriteLineCnTable() {
