@@ -19,7 +19,7 @@ namespace VALVONEX
             col.Width = Width;
             col.DefaultCellStyle.Alignment = ContentAlignment;
             col.HeaderText = HeaderName;
-            col.ToolTipText = "";
+            col.ToolTipText = ToolTip;
             return col;
         }
 
@@ -36,7 +36,7 @@ namespace VALVONEX
             col.DefaultCellStyle.Alignment = ContentAlignment;
             col.HeaderText = HeaderName;
             col.Text = HeaderName;
-            col.ToolTipText = "";
+            col.ToolTipText = ToolTip;
             return col;
         }
 
@@ -54,7 +54,7 @@ namespace VALVONEX
             col.DefaultCellStyle.Alignment = ContentAlignment;
             col.HeaderText = HeaderName;
 
-            col.ToolTipText = "";
+            col.ToolTipText = ToolTip;
 
             col.Items.AddRange(Items.ToArray());
 
@@ -73,7 +73,7 @@ namespace VALVONEX
             col.Width = Width;
             col.DefaultCellStyle.Alignment = ContentAlignment;
             col.HeaderText = HeaderName;
-            col.ToolTipText = "";
+            col.ToolTipText = ToolTip;
 
             return col;
         }
