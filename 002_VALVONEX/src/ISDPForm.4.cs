@@ -27,6 +27,7 @@ namespace VALVONEX
 			catch (Exception ex)
 			{
 				showMessage.Exception(ex);
+				count = -1;
 			}
 			finally
 			{
