@@ -48,7 +48,7 @@ namespace VALVONEX
 			Tv.Nodes.Remove(Tv.SelectedNode);
 
 			//現在のカレントインデックスがあふれたら、削除前のになるように
-			selectedNode(Tv, beforeIndex);
+			selectedNode(Tv, (int)Tv.Nodes[0].Nodes[beforeIndex].Tag);
 			return 0;
 		}
 
