@@ -106,23 +106,37 @@ namespace VALVONEX
             BrDataYD.Copy(Data.BrDataYD);   //ブレース情報　-Y  入力シートから値渡し
 
             //決定用リスト生成
+            DStress.Clear();
             DStress.AddRange(Data.DStress);      //ブレース付変動  決定ケースからみた　
+            UStress.Clear();
             UStress.AddRange(Data.UStress); //ブレース付終局　決定ケースからみた　
 
             //柱脚構造体
+            BpCurveLX.Clear();
             BpCurveLX.AddRange(Data.BpCurveLX);
+            BpCurveSX.Clear();
             BpCurveSX.AddRange(Data.BpCurveSX);
+            BpCurveUX.Clear();
             BpCurveUX.AddRange(Data.BpCurveUX);
+            BpCurveLY.Clear();
             BpCurveLY.AddRange(Data.BpCurveLY);
+            BpCurveSY.Clear();
             BpCurveSY.AddRange(Data.BpCurveSY);
+            BpCurveUY.Clear();
             BpCurveUY.AddRange(Data.BpCurveUY);
 
             //柱材7段階曲線AL版
+            CnCurveLX.Clear();
             CnCurveLX.AddRange(Data.CnCurveLX);
+            CnCurveSX.Clear();
             CnCurveSX.AddRange(Data.CnCurveSX);
+            CnCurveUX.Clear();
             CnCurveUX.AddRange(Data.CnCurveUX);
+            CnCurveLY.Clear();
             CnCurveLY.AddRange(Data.CnCurveLY);
+            CnCurveSY.Clear();
             CnCurveSY.AddRange(Data.CnCurveSY);
+            CnCurveUY.Clear();
             CnCurveUY.AddRange(Data.CnCurveUY);
         }
 
