@@ -70,8 +70,8 @@ namespace VALVONEX
             {
                 //第2ゾーン
                 double _hb = _h - (y - _t2 / 2) * 2;
-                N = _hb * _w / _h * sy;
-                M = Mpwx - _hb * _hb * _w / (4 * _h) * sy;
+                N = _hb * _w / (_H - 2 * _t2) * sy;
+                M = Mpwx - _hb * _hb * _w / (4 * (_H - 2 * _t2)) * sy;
                 return 0;
             }
             else
