@@ -632,6 +632,10 @@ namespace VALVONEX
             string h = "";
 
             sub_IS_Base_Name(name, ref h, ref f);
+            if (h.Length == 0)
+            {
+                return 0;
+            }
             if (h[0] == 'S' || h[0] == 'T')
             {
 
@@ -659,11 +663,11 @@ namespace VALVONEX
                     return 325;
                 }
             }
-            if (h[0] == 'H' && h[5] == 'A')
+            if (h[0] == 'H' && h.Length > 5 && h[5] == 'A')
             {
                 return 235;
             }
-            if (h[0] == 'H' && h[5] == 'X')
+            if (h[0] == 'H' && h.Length > 5 && h[5] == 'X')
             {
                 return 325;
             }
