@@ -117,6 +117,7 @@ namespace VALVONEX
             DebugWriteLine(this.STKN490, "STKN490", ref sb);
             DebugWriteLine(this.H_400, "H_400", ref sb);
             DebugWriteLine(this.H_490, "H_490", ref sb);
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
         }
 
         private void DebugWriteLine(string[] SizeArray, string Name, ref StringBuilder sb)
@@ -279,6 +280,7 @@ namespace VALVONEX
             int idx = 0;
             foreach (string s in Size.Skip(1))
             {
+                if (idx >= StThickness.Length) Array.Resize(ref StThickness, idx + 1);
                 StThickness[idx] = s;
                 idx++;
             }
