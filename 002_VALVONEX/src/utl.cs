@@ -257,7 +257,7 @@ namespace VALVONEX
             {
                 return str;
             }
-            str = item.ToString();
+            str = item.Value;
             log.writeElement(ElemName, str);
             return str;
         }
@@ -359,7 +359,7 @@ namespace VALVONEX
                 else
                 {
                     string fileName = Path.GetFileNameWithoutExtension(ISBapp.FilePath);
-                    saveDlg.FileName = fileName + XML;
+                    saveDlg.FileName = fileName + Extension;
                 }
             }
 
@@ -407,7 +407,7 @@ namespace VALVONEX
             string[] s = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             // フォルダを除いたファイルのみを対象とする
             IEnumerable<string> files = s.Where(p => (File.GetAttributes(p) & FileAttributes.Directory) != FileAttributes.Directory);
-            FilePath = files.ElementAt(0);
+            FilePath = files.FirstOrDefault() ?? "";
             return Path.GetExtension(FilePath).ToLower();
         }
 
