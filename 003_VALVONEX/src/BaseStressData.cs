@@ -614,51 +614,67 @@ namespace VALVONEX
             BPUYR.Copy(Bsd.BPUYR);
 
             //X方向ブレース＋クリップ、左、長期
+            BrLLX.Clear();
             BrLLX.AddRange(Bsd.BrLLX);
 
             //Y方向ブレース＋クリップ、左、長期
+            BrLLY.Clear();
             BrLLY.AddRange(Bsd.BrLLY);
 
             //X方向ブレース＋クリップ、左、短期
+            BrEXL.Clear();
             BrEXL.AddRange(Bsd.BrEXL);
 
             //X方向ブレース＋クリップ、右、短期
+            BrEXR.Clear();
             BrEXR.AddRange(Bsd.BrEXR);
 
             //Y方向ブレース＋クリップ、左、短期
+            BrEYL.Clear();
             BrEYL.AddRange(Bsd.BrEYL);
 
             //Y方向ブレース＋クリップ、右、短期
+            BrEYR.Clear();
             BrEYR.AddRange(Bsd.BrEYR);
 
             //X方向ブレースーク、左、短期
+            BrWXL.Clear();
             BrWXL.AddRange(Bsd.BrWXL);
 
             //X方向ブレースーク、右、短期
+            BrWXR.Clear();
             BrWXR.AddRange(Bsd.BrWXR);
 
             //Y方向ブレースーク、左、短期
+            BrWYL.Clear();
             BrWYL.AddRange(Bsd.BrWYL);
 
             //Y方向ブレースーク、右、短期
+            BrWYR.Clear();
             BrWYR.AddRange(Bsd.BrWYR);
 
             //X方向ブレースクリップ、X軸方向、短期
+            BrLSX.Clear();
             BrLSX.AddRange(Bsd.BrLSX);
 
             //Y方向ブレースクリップ、Y軸方向、短期
+            BrLSY.Clear();
             BrLSY.AddRange(Bsd.BrLSY);
 
             //X方向ブレースクリップ、左、終局
+            BrUXL.Clear();
             BrUXL.AddRange(Bsd.BrUXL);
 
             //X方向ブレースクリップ、右、終局
+            BrUXR.Clear();
             BrUXR.AddRange(Bsd.BrUXR);
 
             //Y方向ブレースクリップ、左、終局
+            BrUYL.Clear();
             BrUYL.AddRange(Bsd.BrUYL);
 
             //Y方向ブレースクリップ、右、終局
+            BrUYR.Clear();
             BrUYR.AddRange(Bsd.BrUYR);
         }
 
