@@ -129,7 +129,7 @@ namespace VALVONEX
             else
             {
                 double BN = D * SD * fu;
-                double BM = D * D * D * fu * (SD / D - SD * SD / (D*D));
+                double BM = D * D * D * fu * (SD / D - SD * SD / (D*D)) / 2;
                 N = BN;
                 M = BM;
             }
