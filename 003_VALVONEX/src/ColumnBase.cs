@@ -225,7 +225,7 @@ namespace VALVONEX
                             BsData.P5 = Utl.TryConvertToDouble(data[6]);
 
                         string Srb = "";
-                        switch (data[1])
+                        switch (data[1].Trim())
                         {
                             case "RB":
                                 Srb = "□-" + BsData.P1.ToString() + "x" + BsData.P2.ToString() + "x" + BsData.P3.ToString();
