@@ -897,7 +897,7 @@ namespace VALVONEX
 
                     double MaxSteel = SqSt.Zx * 1000 * c_Fb_Long;
                     double NcSteel = SqSt.An * 100 * c_Fb_Long;
-                    double Cs = (SqSt.Dx - SqSt.t) * (SqSt.Dy - SqSt.t) * cFb_Long;  //コンクリート部分のＮｃmax
+                    double Cs = (SqSt.Dx - 2.0 * SqSt.t) * (SqSt.Dy - 2.0 * SqSt.t) * cFb_Long;  //コンクリート部分のＮｃmax
 
                     P_tmp.Add(new VECTOR2F(0.0f, (float)(NcSteel + Cs) / 1000.0f));
                     P_tmp.Add(new VECTOR2F((float)MaxSteel / 1000.0f / 1000.0f, 0.0f));
@@ -952,7 +952,7 @@ namespace VALVONEX
 
                     double MaxSteel = SqSt.Zx * 1000 * c_Fb_Short;
                     double NcSteel = SqSt.An * 100 * c_Fb_Short;
-                    double Cs = (SqSt.Dx - SqSt.t) * (SqSt.Dy - SqSt.t) * cFb_Short;  //ｺﾝｸﾘｰﾄ部分のＮｃmax
+                    double Cs = (SqSt.Dx - 2.0 * SqSt.t) * (SqSt.Dy - 2.0 * SqSt.t) * cFb_Short;  //ｺﾝｸﾘｰﾄ部分のＮｃmax
 
                     P_tmp.Add(new VECTOR2F(0.0f, (float)(NcSteel + Cs) / 1000.0f));
                     P_tmp.Add(new VECTOR2F((float)MaxSteel / 1000.0f / 1000.0f, 0.0f));
@@ -1007,8 +1007,8 @@ namespace VALVONEX
                     double ANY = SteelProfile.GetNy(SqSt, c_F);    //公式5.12.1  testBP_2017_0315_v1.5
                     double NcStep = ANY / 50;
 
-                    double xip = SqSt.Dx - SqSt.t;
-                    double yip = SqSt.Dy - SqSt.t;
+                    double xip = SqSt.Dx - 2.0 * SqSt.t;
+                    double yip = SqSt.Dy - 2.0 * SqSt.t;
                     double smin = xip * yip * c_Fc;
 
                     //上側、Ｆの箇所
@@ -1104,7 +1104,7 @@ namespace VALVONEX
 
                     double MaxSteel = SqSt.Z * 1000 * c_Fb_Long;
                     double NcSteel = SqSt.An * 100 * c_Fb_Long;
-                    double Di = (SqSt.D - SqSt.t);
+                    double Di = (SqSt.D - 2.0 * SqSt.t);
                     double Cs = (3.1415926535897932384626433832795) * Di * Di / 4.0 * cFb_Long;  //ｺﾝｸﾘｰﾄ部分のＮｃmax
 
                     P_tmp.Add(new VECTOR2F(0.0f, (float)(NcSteel + Cs) / 1000.0f));
@@ -1161,7 +1161,7 @@ namespace VALVONEX
                     double MaxSteel = SqSt.Z * 1000 * c_Fb_Short;
                     double NcSteel = SqSt.An * 100 * c_Fb_Short;
  
-                    double Di = (SqSt.D - SqSt.t);
+                    double Di = (SqSt.D - 2.0 * SqSt.t);
                     double Cs = (3.1415926535897932384626433832795) * Di * Di / 4.0 * cFb_Short;  //ｺﾝｸﾘｰﾄ部分のＮｃmax
                     P_tmp.Add(new VECTOR2F(0.0f, (float)(NcSteel + Cs) / 1000.0f));
                     P_tmp.Add(new VECTOR2F((float)MaxSteel / 1000.0f / 1000.0f, 0.0f));
@@ -1214,7 +1214,7 @@ namespace VALVONEX
                     double ANY = SteelProfile.GetNy(SqSt, c_F);
                     double NcStep = ANY / 50;
 
-                    double Di = (SqSt.D - SqSt.t);
+                    double Di = (SqSt.D - 2.0 * SqSt.t);
                     double smin = (3.1415926535897932384626433832795) * Di * Di / 4.0 * c_Fc;
 
                     SteelProfile.GetM(SqSt, c_F, ANY, ref mstMAX);                    //testBP_2017_0315_v1.5
