@@ -157,7 +157,7 @@ namespace	VALVONEX
 			if (Denom2 != 0)		//分母　０　対策
 				Qz2		= Z / Denom2 ;			//0 / 0で　NaN
 			else
-				Qz1		= 0;
+				Qz2		= 0;
 
 			if (Qz1 <= Qz2)
 				Qzmu = Qz1 * Nu;
