@@ -174,7 +174,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brEXL, BrXL.brEXL, BrYD.brEXL, BrYD.brEXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brEXL, BrXL.brEXL, BrYU.brEXL, BrYD.brEXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPEXL.Ni = 50, long-term brace total 5, seismic brace total
             // 8, giving 163. The sign of the EXL terms decides whether the seismic load adds to or
@@ -199,7 +199,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNex = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR);
             double MNex = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR);
@@ -221,7 +221,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNey = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL);
             double MNey = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL);
@@ -242,7 +242,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNey = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR);
             double MNey = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR);
@@ -265,7 +265,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXL, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXL, BrXL.brEXL, BrYD.brEXL, BrYD.brEXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXL, BrXL.brEXL, BrYU.brEXL, BrYD.brEXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPEXL.Ni = 50, BPLSX.Ni = 40, Alp2 = 0.35, brace totals LL
             // 5, LS 10, EXL 8, giving 100 + 50 + 14 + 5 + 3.5 + 8 = 180.5.
@@ -289,7 +289,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNexs = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni + BaseData.BPLSX.Ni * Alp2 + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR);
             double MNexs = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi + BaseData.BPLSX.Mxi * Alp2 + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR);
@@ -311,7 +311,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNeys = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL);
             double MNeys = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL);
@@ -332,7 +332,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNeys = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR);
             double MNeys = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR);
@@ -378,7 +378,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNex = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni * EtaX + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * EtaX;
             double MNex = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi * EtaX + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * EtaX;
@@ -400,7 +400,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNey = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni * EtaY + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * EtaY;
             double MNey = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi * EtaY + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * EtaY;
@@ -421,7 +421,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNey = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni * EtaY + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * EtaY;
             double MNey = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi * EtaY + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * EtaY;
@@ -444,7 +444,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXL, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXL, BrXL.brEXL, BrYD.brEXL, BrYD.brEXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXL, BrXL.brEXL, BrYU.brEXL, BrYD.brEXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPEXL.Ni = 50, BPLSX.Ni = 40, EtaX = 1.5, Alp2 = 0.35,
             // brace totals LL 5, LS 10, EXL 8, giving 100 + 75 + 14 + 5 + 3.5 + 12 = 209.5.
@@ -467,7 +467,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNexs = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni * EtaX + BaseData.BPLSX.Ni * Alp2 + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * EtaX;
             double MNexs = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi * EtaX + BaseData.BPLSX.Mxi * Alp2 + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * EtaX;
@@ -489,7 +489,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNexs = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni * EtaY + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * EtaY;
             double MNexs = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi * EtaY + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * EtaY;
@@ -510,7 +510,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNexs = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni * EtaY + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * EtaY;
             double MNexs = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi * EtaY + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * EtaY;
@@ -532,7 +532,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPWXL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brWXL, BrXL.brWXL, BrYD.brWXL, BrYD.brWXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brWXL, BrXL.brWXL, BrYU.brWXL, BrYD.brWXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPWXL.Ni = -30, long-term brace total 5, wind brace total
             // -4, giving 71. A negative wind value lowers the axial force below the long-term
@@ -556,7 +556,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPWXR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brWXR, BrXL.brWXR, BrYD.brWXR, BrYD.brWXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR)) { return null; }
 
             double NNwx = BaseData.BPLLX.Ni + BaseData.BPWXR.Ni + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR);
             double MNwx = BaseData.BPLLX.Mxi + BaseData.BPWXR.Mxi + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR);
@@ -578,7 +578,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPWYL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brWYL, BrXL.brWYL, BrYD.brWYL, BrYD.brWYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL)) { return null; }
 
             double NNwy = BaseData.BPLLY.Ni + BaseData.BPWYL.Ni + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL);
             double MNwy = BaseData.BPLLY.Myi + BaseData.BPWYL.Myi + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL);
@@ -599,7 +599,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPWYR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brWYR, BrXL.brWYR, BrYD.brWYR, BrYD.brWYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR)) { return null; }
 
             double NNwy = BaseData.BPLLY.Ni + BaseData.BPWYR.Ni + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR);
             double MNwy = BaseData.BPLLY.Myi + BaseData.BPWYR.Myi + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR);
@@ -622,7 +622,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPWXL, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brWXL, BrXL.brWXL, BrYD.brWXL, BrYD.brWXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brWXL, BrXL.brWXL, BrYU.brWXL, BrYD.brWXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPWXL.Ni = 20, BPLSX.Ni = 40, Alp2 = 0.35, brace totals LL
             // 5, LS 10, WXL 2, giving 100 + 20 + 14 + 5 + 3.5 + 2 = 144.5.
@@ -645,7 +645,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPWXR, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brWXR, BrXL.brWXR, BrYD.brWXR, BrYD.brWXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR)) { return null; }
 
             double NNwxs = BaseData.BPLLX.Ni + BaseData.BPWXR.Ni + BaseData.BPLSX.Ni * Alp2 + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaN(Data, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR);
             double MNwxs = BaseData.BPLLX.Mxi + BaseData.BPWXR.Mxi + BaseData.BPLSX.Mxi * Alp2 + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaMx(Data, BrXR.brWXR, BrXL.brWXR, BrYU.brWXR, BrYD.brWXR);
@@ -667,7 +667,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPWYL, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brWYL, BrXL.brWYL, BrYD.brWYL, BrYD.brWYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL)) { return null; }
 
             double NNwys = BaseData.BPLLY.Ni + BaseData.BPWYL.Ni + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL);
             double MNwys = BaseData.BPLLY.Myi + BaseData.BPWYL.Myi + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brWYL, BrXL.brWYL, BrYU.brWYL, BrYD.brWYL);
@@ -688,7 +688,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPWYR, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brWYR, BrXL.brWYR, BrYD.brWYR, BrYD.brWYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR)) { return null; }
 
             double NNwys = BaseData.BPLLY.Ni + BaseData.BPWYR.Ni + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR);
             double MNwys = BaseData.BPLLY.Myi + BaseData.BPWYR.Myi + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brWYR, BrXL.brWYR, BrYU.brWYR, BrYD.brWYR);
@@ -711,7 +711,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPLSX.Ni = 40, brace totals LL 5 and LS 10, giving 155.
             double NNs = BaseData.BPLLX.Ni + BaseData.BPLSX.Ni + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX);
@@ -734,7 +734,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY)) { return null; }
 
             double NNs = BaseData.BPLLY.Ni + BaseData.BPLSY.Ni + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY);
             double MNs = BaseData.BPLLY.Myi + BaseData.BPLSY.Myi + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY);
@@ -757,7 +757,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brEXL, BrXL.brEXL, BrYD.brEXL, BrYD.brEXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brEXL, BrXL.brEXL, BrYU.brEXL, BrYD.brEXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPEXL.Ni = 50, GamX = 2, brace totals LL 5 and EXL 8,
             // giving 100 + 100 + 5 + 16 = 221.
@@ -780,7 +780,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNexg = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni * GamX + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * GamX;
             double MNexg = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi * GamX + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * GamX;
@@ -802,7 +802,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNeyg = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni * GamY + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * GamY;
             double MNeyg = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi * GamY + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * GamY;
@@ -823,7 +823,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNeyg = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni * GamY + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * GamY;
             double MNeyg = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi * GamY + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * GamY;
@@ -845,7 +845,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXL, BaseData.BPLSX)) { return null; }            
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXL, BrXL.brEXL, BrYD.brEXL, BrYD.brEXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXL, BrXL.brEXL, BrYU.brEXL, BrYD.brEXL)) { return null; }
 
             // Example: BPLLX.Ni = 100, BPEXL.Ni = 50, BPLSX.Ni = 40, GamX = 2, Alp2 = 0.35, brace
             // totals LL 5, LS 10, EXL 8, giving 100 + 100 + 14 + 5 + 3.5 + 16 = 238.5.
@@ -868,7 +868,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLX, BaseData.BPEXR, BaseData.BPLSX)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYU.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYU.brLSX, BrXR.brEXR, BrXL.brEXR, BrYD.brEXR, BrYD.brEXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR)) { return null; }
 
             double NNexgs = BaseData.BPLLX.Ni + BaseData.BPEXR.Ni * GamX + BaseData.BPLSX.Ni * Alp2 + DeltaN(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaN(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaN(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * GamX;
             double MNexgs = BaseData.BPLLX.Mxi + BaseData.BPEXR.Mxi * GamX + BaseData.BPLSX.Mxi * Alp2 + DeltaMx(Data, BrXR.brLLX, BrXL.brLLX, BrYU.brLLX, BrYD.brLLX) + DeltaMx(Data, BrXR.brLSX, BrXL.brLSX, BrYU.brLSX, BrYD.brLSX) * Alp2 + DeltaMx(Data, BrXR.brEXR, BrXL.brEXR, BrYU.brEXR, BrYD.brEXR) * GamX;
@@ -890,7 +890,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYL, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYD.brEYL, BrYD.brEYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL)) { return null; }
 
             double NNeygs = BaseData.BPLLY.Ni + BaseData.BPEYL.Ni * GamY + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * GamY;
             double MNeygs = BaseData.BPLLY.Myi + BaseData.BPEYL.Myi * GamY + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYL, BrXL.brEYL, BrYU.brEYL, BrYD.brEYL) * GamY;
@@ -911,7 +911,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPLLY, BaseData.BPEYR, BaseData.BPLSY)) { return null; }
-            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYU.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYD.brEYR, BrYD.brEYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR)) { return null; }
 
             double NNeygs = BaseData.BPLLY.Ni + BaseData.BPEYR.Ni * GamY + BaseData.BPLSY.Ni * Alp2 + DeltaN(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaN(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaN(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * GamY;
             double MNeygs = BaseData.BPLLY.Myi + BaseData.BPEYR.Myi * GamY + BaseData.BPLSY.Myi * Alp2 + DeltaMy(Data, BrXR.brLLY, BrXL.brLLY, BrYU.brLLY, BrYD.brLLY) + DeltaMy(Data, BrXR.brLSY, BrXL.brLSY, BrYU.brLSY, BrYD.brLSY) * Alp2 + DeltaMy(Data, BrXR.brEYR, BrXL.brEYR, BrYU.brEYR, BrYD.brEYR) * GamY;
@@ -934,7 +934,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPUXL)) { return null; }
-            if (BraceData.IsNull(BrXR.brUXL, BrXL.brUXL, BrYU.brUXL, BrYU.brUXL)) { return null; }
+            if (BraceData.IsNull(BrXR.brUXL, BrXL.brUXL, BrYU.brUXL, BrYD.brUXL)) { return null; }
 
             // Example: BPUXL.Ni = 300 with brace terms 10, -2, 0 and 4 gives NDPuXL = 312.
             double NDPuXL = BaseData.BPUXL.Ni + DeltaN(Data, BrXR.brUXL, BrXL.brUXL, BrYU.brUXL, BrYD.brUXL);
@@ -956,7 +956,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPUXR)) { return null; }
-            if (BraceData.IsNull(BrXR.brUXR, BrXL.brUXR, BrYU.brUXR, BrYU.brUXR)) { return null; }
+            if (BraceData.IsNull(BrXR.brUXR, BrXL.brUXR, BrYU.brUXR, BrYD.brUXR)) { return null; }
 
             double NDPuXR = BaseData.BPUXR.Ni + DeltaN(Data, BrXR.brUXR, BrXL.brUXR, BrYU.brUXR, BrYD.brUXR);
             double MDPuXR = BaseData.BPUXR.Mxi + DeltaMx(Data, BrXR.brUXR, BrXL.brUXR, BrYU.brUXR, BrYD.brUXR);
@@ -978,7 +978,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPUYL)) { return null; }
-            if (BraceData.IsNull(BrXR.brUYL, BrXL.brUYL, BrYU.brUYL, BrYU.brUYL)) { return null; }
+            if (BraceData.IsNull(BrXR.brUYL, BrXL.brUYL, BrYU.brUYL, BrYD.brUYL)) { return null; }
 
             double NDPuYL = BaseData.BPUYL.Ni + DeltaN(Data, BrXR.brUYL, BrXL.brUYL, BrYU.brUYL, BrYD.brUYL);
             double MDPuYL = BaseData.BPUYL.Myi + DeltaMy(Data, BrXR.brUYL, BrXL.brUYL, BrYU.brUYL, BrYD.brUYL);
@@ -999,7 +999,7 @@ namespace VALVONEX
             BraceSet BrYD = Data.BrDataYD;
 
             if (StressSetData.IsNull(BaseData.BPUYR)) { return null; }
-            if (BraceData.IsNull(BrXR.brUYR, BrXL.brUYR, BrYU.brUYR, BrYU.brUYR)) { return null; }
+            if (BraceData.IsNull(BrXR.brUYR, BrXL.brUYR, BrYU.brUYR, BrYD.brUYR)) { return null; }
 
             double NDPuYR = BaseData.BPUYR.Ni + DeltaN(Data, BrXR.brUYR, BrXL.brUYR, BrYU.brUYR, BrYD.brUYR);
             double MDPuYR = BaseData.BPUYR.Myi + DeltaMy(Data, BrXR.brUYR, BrXL.brUYR, BrYU.brUYR, BrYD.brUYR);
