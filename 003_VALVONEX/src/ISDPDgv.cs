@@ -16,7 +16,7 @@ namespace VALVONEX
             Dgv.Width = Width;
             Dgv.DefaultCellStyle.Alignment = ContentAlignment;
             Dgv.HeaderText = HeaderName;
-            Dgv.ToolTipText = "";
+            Dgv.ToolTipText = ToolTip;
             return Dgv;
         }
 
@@ -30,7 +30,7 @@ namespace VALVONEX
             Dgv.DefaultCellStyle.Alignment = ContentAlignment;
             Dgv.HeaderText = HeaderName;
             Dgv.Text = HeaderName;
-            Dgv.ToolTipText = "";
+            Dgv.ToolTipText = ToolTip;
             return Dgv;
         }
 
@@ -43,7 +43,7 @@ namespace VALVONEX
             Dgv.Width = Width;
             Dgv.DefaultCellStyle.Alignment = ContentAlignment;
             Dgv.HeaderText = HeaderName;
-            Dgv.ToolTipText = "";
+            Dgv.ToolTipText = ToolTip;
             Dgv.Items.AddRange(Items.ToArray());     //コレクションの要素（配列）を追加
             return Dgv;
         }
@@ -57,7 +57,7 @@ namespace VALVONEX
             Dgv.Width = Width;
             Dgv.DefaultCellStyle.Alignment = ContentAlignment;
             Dgv.HeaderText = HeaderName;
-            Dgv.ToolTipText = "";
+            Dgv.ToolTipText = ToolTip;
             return Dgv;
         }
 
