@@ -30,6 +30,7 @@ namespace VALVONEX
             catch (Exception ex)
             {
                 showMessage.Exception(ex);
+                i = -1;
             }
             finally
             {
