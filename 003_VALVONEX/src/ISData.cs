@@ -107,20 +107,20 @@ namespace VALVONEX
             BrDataXL.Copy(Data.BrDataXL);
             BrDataYU.Copy(Data.BrDataYU);
             BrDataYD.Copy(Data.BrDataYD);
-            DStress.AddRange(Data.DStress);
-            UStress.AddRange(Data.UStress);
-            BpCurveLX.AddRange(Data.BpCurveLX);
-            BpCurveSX.AddRange(Data.BpCurveSX);
-            BpCurveUX.AddRange(Data.BpCurveUX);
-            BpCurveLY.AddRange(Data.BpCurveLY);
-            BpCurveSY.AddRange(Data.BpCurveSY);
-            BpCurveUY.AddRange(Data.BpCurveUY);
-            CnCurveLX.AddRange(Data.CnCurveLX);
-            CnCurveSX.AddRange(Data.CnCurveSX);
-            CnCurveUX.AddRange(Data.CnCurveUX);
-            CnCurveLY.AddRange(Data.CnCurveLY);
-            CnCurveSY.AddRange(Data.CnCurveSY);
-            CnCurveUY.AddRange(Data.CnCurveUY);
+            DStress.Clear(); DStress.AddRange(Data.DStress);
+            UStress.Clear(); UStress.AddRange(Data.UStress);
+            BpCurveLX.Clear(); BpCurveLX.AddRange(Data.BpCurveLX);
+            BpCurveSX.Clear(); BpCurveSX.AddRange(Data.BpCurveSX);
+            BpCurveUX.Clear(); BpCurveUX.AddRange(Data.BpCurveUX);
+            BpCurveLY.Clear(); BpCurveLY.AddRange(Data.BpCurveLY);
+            BpCurveSY.Clear(); BpCurveSY.AddRange(Data.BpCurveSY);
+            BpCurveUY.Clear(); BpCurveUY.AddRange(Data.BpCurveUY);
+            CnCurveLX.Clear(); CnCurveLX.AddRange(Data.CnCurveLX);
+            CnCurveSX.Clear(); CnCurveSX.AddRange(Data.CnCurveSX);
+            CnCurveUX.Clear(); CnCurveUX.AddRange(Data.CnCurveUX);
+            CnCurveLY.Clear(); CnCurveLY.AddRange(Data.CnCurveLY);
+            CnCurveSY.Clear(); CnCurveSY.AddRange(Data.CnCurveSY);
+            CnCurveUY.Clear(); CnCurveUY.AddRange(Data.CnCurveUY);
         }
 
         public void Clear()
