@@ -60,8 +60,8 @@ namespace VALVONEX
                 // mid-depth. At xx = H/2, dh = h - (H - T) = 0, so N = 0 and M = My, the top of
                 // the curve.
                 double dh = h - (xx - T / 2.0) * 2.0;
-                N = dh * Aw / h * sy;
-                M = My - dh * dh * Aw / (4.0 * h) * sy;
+                N = dh * Aw / (h - T) * sy;
+                M = My - dh * dh * Aw / (4.0 * (h - T)) * sy;
             }
             else /// フランジ部を小さい梁として片側からの剛性を計算
             {
