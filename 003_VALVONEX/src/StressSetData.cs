@@ -318,11 +318,11 @@ namespace VALVONEX
                 {
                     if (Name2.Contains("地震")) return true;
                 }
-                else if (PrintLwType.HasFlag(ShortLoad.Wind))
+                if (PrintLwType.HasFlag(ShortLoad.Wind))
                 {
                     if (Name2.Contains("暴風")) return true;
                 }
-                else if (PrintLwType.HasFlag(ShortLoad.Snow))
+                if (PrintLwType.HasFlag(ShortLoad.Snow))
                 {
                     if (Name2.Contains("積雪")) return true;
                 }
