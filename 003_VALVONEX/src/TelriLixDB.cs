@@ -484,6 +484,7 @@ namespace VALVONEX
             if (Items.Length > 78) AB_Fvalue = Utl.TryConvertToDouble(Items[78]);
             if (Items.Length > 79) AB_Ae = Utl.TryConvertToDouble(Items[79]);
             if (Items.Length > 80) AB_Ab = Utl.TryConvertToDouble(Items[80]);
+            abolt = new ABoltDB();
         }
 
         public void DebugWriteLine()
@@ -571,6 +572,7 @@ namespace VALVONEX
             sb.Append(nbolt_noW.ToString()).Append("\t");
             sb.Append(nbolt_niS.ToString()).Append("\t");
             sb.Append(nbolt_niW.ToString());
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
 
 
         }
