@@ -208,10 +208,9 @@ namespace VALVONEX
 
 
         /// <summary>
-        /// Returns the first attribute of the first descendant named ElemName in
-        /// XAttribute.ToString form, such as name="value", not the bare value. Returns an empty
-        /// string when no such descendant or attribute exists. Only a found value is passed to
-        /// Log.writeElement.
+        /// Returns the value of the first attribute of the first descendant named ElemName.
+        /// Returns an empty string when no such descendant or attribute exists. Only a found
+        /// value is passed to Log.writeElement.
         /// </summary>
         public static string getFirstAttribute(XElement XElem, string ElemName)
         {
@@ -222,7 +221,7 @@ namespace VALVONEX
             XAttribute attr = elems.ElementAt(0).FirstAttribute;
             if (attr == null)
                 { return outText; }
-            outText = attr.ToString();
+            outText = attr.Value;
             Log.writeElement(ElemName, outText);
             return outText;
         }
@@ -293,7 +292,7 @@ namespace VALVONEX
         {
             // The proposed name depends on ISBapp.FilePath. With no current file it is FileText
             // plus Extension. With one, CSV keeps the current base name with .csv, and every other
-            // Extension, PDF included, gets the current base name with .xml.
+            // Extension, PDF included, gets the current base name with that Extension.
             SaveFileDialog sfd = new SaveFileDialog();
             //初期設定ファイル名
             if (string.IsNullOrEmpty(ISBapp.FilePath))
@@ -307,7 +306,7 @@ namespace VALVONEX
             else
             {
                 string ST = System.IO.Path.GetFileNameWithoutExtension(ISBapp.FilePath);
-                sfd.FileName = ST + XML;
+                sfd.FileName = ST + Extension;
             }
             sfd.Filter = Filter;
 
@@ -349,11 +348,11 @@ namespace VALVONEX
         public static string dragDropPreCheck(DragEventArgs e, ref string FilePath)
         {
             // Removes folders from the dropped list and keeps the first remaining file; if every
-            // item is a folder, ElementAt(0) throws. The extension is lowercased, so "B.XML" gives
-            // ".xml", which is comparable with the constants above.
+            // item is a folder, the path and the extension are empty. The extension is lowercased,
+            // so "B.XML" gives ".xml", which is comparable with the constants above.
             var data = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             var Path = data.Where(p => 0 == (File.GetAttributes(p) & FileAttributes.Directory));
-            FilePath = Path.ElementAt(0);
+            FilePath = Path.FirstOrDefault() ?? "";
             string extension = System.IO.Path.GetExtension(FilePath).ToLower();
             return extension;
         }
