@@ -89,7 +89,7 @@ namespace VALVONEX
                     editingControl = this.dataGridViewViewSet.EditingControl as DataGridViewComboBoxEditingControl;
                     editingControl.DroppedDown = true;
                 }
-                else
+                else if (e.ColumnIndex > 0)
                 {
                     this.getSelectColor(e.ColumnIndex, e.RowIndex);
                     // Clearing the current cell drops the selection highlight, which would
