@@ -109,6 +109,7 @@ namespace VALVONEX
             DebugWriteLine(STKN490, "STKN490", ref sb);
             DebugWriteLine(H_400, "H_400", ref sb);
             DebugWriteLine(H_490, "H_490", ref sb);
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
         }
         private void DebugWriteLine(string[] SizeArray, string Name, ref StringBuilder sb)
         {
@@ -173,6 +174,7 @@ namespace VALVONEX
             var i = 0;
             foreach (var vn in column.Skip(1))
             {
+                if (i >= StThickness.Length) Array.Resize(ref StThickness, i + 1);
                 StThickness[i] = vn;
                 i += 1;
             }
