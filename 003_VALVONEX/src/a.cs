@@ -146,6 +146,7 @@ namespace VALVONEX
 			WriteLine.Append(this.Zy).Append("\t");
 			WriteLine.Append(this.Zpx).Append("\t");
 			WriteLine.Append(this.Zpy);
+			System.Diagnostics.Debug.WriteLine(WriteLine.ToString());
 		}
 	}
 	
@@ -240,6 +241,7 @@ namespace VALVONEX
 			WriteLine.Append(this.i).Append("\t");
 			WriteLine.Append(this.Z).Append("\t");
 			WriteLine.Append(this.Zp);
+			System.Diagnostics.Debug.WriteLine(WriteLine.ToString());
 		}
 	}
 	
@@ -389,6 +391,7 @@ namespace VALVONEX
 			WriteLine.Append(this.gH).Append("\t");
 			WriteLine.Append(this.Zpx).Append("\t");
 			WriteLine.Append(this.Zpy);
+			System.Diagnostics.Debug.WriteLine(WriteLine.ToString());
 		}
 	}
 }
