@@ -292,6 +292,7 @@ namespace VALVONEX {
             sb.Append(this.screw_Lower.ToString()).Append("\t");
 
             sb.Append(this.maxBPL.ToString());
+            System.Diagnostics.Debug.WriteLine(sb.ToString());
         }
         #endregion
     }
