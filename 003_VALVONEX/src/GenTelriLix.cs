@@ -134,13 +134,21 @@ namespace VALVONEX
             }
             else if (StyleName == Column.Cr)//'丸型
             {
-                if (Material.Contains("STK400") || Material.Contains("STKN400"))
+                if (Material.Contains("STK400"))
                 {
                     X = SizeTag.STK400;
                 }
-                else if (Material.Contains("STK490") || Material.Contains("STKN490"))
+                else if (Material.Contains("STKN400"))
+                {
+                    X = SizeTag.STKN400;
+                }
+                else if (Material.Contains("STK490"))
                 {
                     X = SizeTag.STK490;
+                }
+                else if (Material.Contains("STKN490"))
+                {
+                    X = SizeTag.STKN490;
                 }
             }
             else if (StyleName.IsHsection())//'H形
