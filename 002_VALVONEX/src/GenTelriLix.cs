@@ -144,13 +144,21 @@ namespace VALVONEX
             }
             else if (SteelType == Column.Cr)
             {
-                if ((Size.Contains("STK400")) || (Size.Contains("STKN400")))
+                if (Size.Contains("STK400"))
                 {
                     Thickness = SizeTag.STK400;
                 }
-                else if ((Size.Contains("STK490")) || (Size.Contains("STKN490")))
+                else if (Size.Contains("STKN400"))
+                {
+                    Thickness = SizeTag.STKN400;
+                }
+                else if (Size.Contains("STK490"))
                 {
                     Thickness = SizeTag.STK490;
+                }
+                else if (Size.Contains("STKN490"))
+                {
+                    Thickness = SizeTag.STKN490;
                 }
             }
             else if (ISbAppEx.IsHsection(SteelType))
