@@ -940,7 +940,7 @@ namespace VALVONEX
                
                     M = sq.Zx * 1000.0 * SteelFb_Long;
                     N = sq.An * 100.0 * SteelFb_Long;
-                    double BC = (sq.Dx-sq.t)*(sq.Dy-sq.t)*MconLong; 
+                    double BC = (sq.Dx-2.0*sq.t)*(sq.Dy-2.0*sq.t)*MconLong; 
                     VECTOR2F_ListL.Add(new VECTOR2F(0.0f, (float)(N+BC) / 1000f));
                     VECTOR2F_ListL.Add(new VECTOR2F((float)M / 1000f / 1000f, 0.0f));
                     VECTOR2F_ListL.Add(new VECTOR2F(0.0f, (float)(-N) / 1000f));
@@ -992,7 +992,7 @@ namespace VALVONEX
 
                     M = sq.Zx * 1000.0 * SteelFb_Short;
                     N = sq.An * 100.0 * SteelFb_Short;
-                    double BC = (sq.Dx - sq.t) * (sq.Dy - sq.t) * MconShort; 
+                    double BC = (sq.Dx - 2.0 * sq.t) * (sq.Dy - 2.0 * sq.t) * MconShort; 
                     VECTOR2F_ListS.Add(new VECTOR2F(0.0f, (float)(N + BC) / 1000f));
                     VECTOR2F_ListS.Add(new VECTOR2F((float)M / 1000f / 1000f, 0.0f));
                     VECTOR2F_ListS.Add(new VECTOR2F(0.0f, (float)(-N) / 1000f));
@@ -1045,8 +1045,8 @@ namespace VALVONEX
                     double Ny = SteelProfile.GetNy(sq, Fy);
                     double dN = Ny / 50.0;
 
-                    double Dox=(sq.Dx-sq.t);
-                    double Doy=(sq.Dy-sq.t);
+                    double Dox=(sq.Dx-2.0*sq.t);
+                    double Doy=(sq.Dy-2.0*sq.t);
                     double BC=Dox * Doy*MconUlt;
 
                     SteelProfile.GetM(sq, Fy, Ny, ref M);
@@ -1137,7 +1137,7 @@ namespace VALVONEX
 
                     M = cr.Z * 1000.0 * SteelFb_Long;
                     N = cr.An * 100.0 * SteelFb_Long;
-                    double Dop = cr.D - cr.t;
+                    double Dop = cr.D - 2.0 * cr.t;
                     double BC = Dop * Dop * Math.PI / 4.0 * MconLong;
                     VECTOR2F_ListL.Add(new VECTOR2F(0.0f, (float)(N+BC) / 1000f)); 
                     VECTOR2F_ListL.Add(new VECTOR2F((float)M / 1000f / 1000f, 0.0f));
@@ -1191,7 +1191,7 @@ namespace VALVONEX
 
                     M = cr.Z * 1000.0 * SteelFb_Short;
                     N = cr.An * 100.0 * SteelFb_Short;
-                    double Dop = cr.D - cr.t;
+                    double Dop = cr.D - 2.0 * cr.t;
                     double BC = Dop * Dop * Math.PI / 4.0 * MconShort;
                     VECTOR2F_ListS.Add(new VECTOR2F(0.0f, (float)(N + BC) / 1000f));
                     VECTOR2F_ListS.Add(new VECTOR2F((float)M / 1000f / 1000f, 0.0f));
@@ -1243,7 +1243,7 @@ namespace VALVONEX
                     double Ny = SteelProfile.GetNy(cr, Fy);
                     double dN = Ny / 50.0;
 
-                    double Dop = cr.D - cr.t;
+                    double Dop = cr.D - 2.0 * cr.t;
                     double BC = Dop * Dop * Math.PI / 4.0 * MconUlt;
 
                     SteelProfile.GetM(cr, Fy, Ny, ref M);
