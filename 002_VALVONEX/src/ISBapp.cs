@@ -264,7 +264,7 @@ namespace VALVONEX
             switch (SnowENum)
             {
                 case Snow.Normal: return "0";
-                case Snow.Large: return "1";
+                case Snow.Large: return "2";
                 default: return "0";
             }
         }
