@@ -235,6 +235,14 @@ namespace VALVONEX
             {
                 retStr = "CnBCP";
             }
+            else if (DBname.Contains(CnSTK))
+            {
+                retStr = "CnSTK";
+            }
+            else if (DBname.Contains(CnHJIS))
+            {
+                retStr = "CnHJIS";
+            }
 
             else if (DBname.Contains(ISDB_SP))
             {
@@ -288,7 +296,7 @@ namespace VALVONEX
             {
                 if (existsDBtable(IbSizeTbl, ref UserConfig.IBsizeDB, ref Sb, ref FindFile))
                 {
-                    GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeDB, ref IBsizeTbl);
+                    noFind += tryImport(() => GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeDB, ref IBsizeTbl));
                 }
                 else
                 {
@@ -297,7 +305,7 @@ namespace VALVONEX
 
                 if (existsDBtable(IbSizeTblHinge, ref UserConfig.IBsizeHingeDB, ref Sb, ref FindFile))
                 {
-                    GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeHingeDB, ref IBhingeTbl);
+                    noFind += tryImport(() => GenTelriLix.ImportTelriLixSizeTable(UserConfig.IBsizeHingeDB, ref IBhingeTbl));
                 }
                 else
                 {
@@ -320,7 +328,7 @@ namespace VALVONEX
             {
     			if (existsDBtable(CnBCP, ref UserConfig.CnTbBCP, ref Sb, ref FindFile))
 			    {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCP, ref CnTableBCP);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCP, ref CnTableBCP));
 			    }
                 else
                 {
@@ -329,7 +337,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnSHC, ref UserConfig.CnTbSHC, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSHC, ref CnTableSHC);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSHC, ref CnTableSHC));
                 }
                 else
                 {
@@ -338,7 +346,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnSQ_SMSN, ref UserConfig.CnTbSQ_SMSN, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_SMSN, ref CnTableSQ_SMSN);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_SMSN, ref CnTableSQ_SMSN));
                 }
                 else
                 {
@@ -347,7 +355,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnSTKR, ref UserConfig.CnTbSTKR, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSTKR, ref CnTableSTKR);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSTKR, ref CnTableSTKR));
                 }
                 else
                 {
@@ -356,7 +364,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnBCR, ref UserConfig.CnTbBCR, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCR, ref CnTableBCR);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCR, ref CnTableBCR));
                 }
                 else
                 {
@@ -365,7 +373,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnTSC, ref UserConfig.CnTbTSC, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbTSC, ref CnTableTSC);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbTSC, ref CnTableTSC));
                 }
                 else
                 {
@@ -374,7 +382,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnBCHT, ref UserConfig.CnTbBCHT, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCHT, ref CnTableBCHT);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBCHT, ref CnTableBCHT));
                 }
                 else
                 {
@@ -383,7 +391,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnBSH, ref UserConfig.CnTbBSH, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbBSH, ref CnTableBSH);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbBSH, ref CnTableBSH));
                 }
                 else
                 {
@@ -392,7 +400,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnUBCR, ref UserConfig.CnTbUBCR, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbUBCR, ref CnTableUBCR);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbUBCR, ref CnTableUBCR));
                 }
                 else
                 {
@@ -401,7 +409,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnSQ_G, ref UserConfig.CnTbSQ_G, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_G, ref CnTableSQ_G);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbSQ_G, ref CnTableSQ_G));
                 }
                 else
                 {
@@ -410,7 +418,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnJBCR, ref UserConfig.CnTbJBCR, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbJBCR, ref CnTableJBCR);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbJBCR, ref CnTableJBCR));
                 }
                 else
                 {
@@ -419,7 +427,7 @@ namespace VALVONEX
 
                 if (existsDBtable(CnTMCP, ref UserConfig.CnTbTMCP, ref Sb, ref FindFile))
                 {
-                    GenSteel.ImportSqSteelTubes(UserConfig.CnTbTMCP, ref CnTableTMCP);
+                    noFind += tryImport(() => GenSteel.ImportSqSteelTubes(UserConfig.CnTbTMCP, ref CnTableTMCP));
                 }
                 else
                 {
@@ -428,7 +436,7 @@ namespace VALVONEX
 
     			if (existsDBtable(CnSTK, ref UserConfig.CnTbSTK, ref Sb, ref FindFile))
 			    {
-                    GenSteel.ImportSteelTubes(UserConfig.CnTbSTK, ref CnTableSTK);
+                    noFind += tryImport(() => GenSteel.ImportSteelTubes(UserConfig.CnTbSTK, ref CnTableSTK));
 			    }
                 else
                 {
@@ -437,7 +445,7 @@ namespace VALVONEX
 
     			if (existsDBtable(CnHJIS, ref UserConfig.CnTbHJIS, ref Sb, ref FindFile))
 			    {
-                    GenSteel.ImportHsections(UserConfig.CnTbHJIS, ref CnTableHJIS);
+                    noFind += tryImport(() => GenSteel.ImportHsections(UserConfig.CnTbHJIS, ref CnTableHJIS));
 			    }
                 else
                 {
@@ -485,7 +493,15 @@ namespace VALVONEX
         {
             if (existsDBtable(DBname, ref UcDBname, ref Sb, ref FindFile))
             {
-                GenTelriLix.ImportBplateDB(UcDBname, ref BpTable);
+                try
+                {
+                    GenTelriLix.ImportBplateDB(UcDBname, ref BpTable);
+                }
+                catch (Exception exc)
+                {
+                    showMessage.Exception(exc);
+                    return 1;
+                }
             }
             else
             {
@@ -498,13 +514,38 @@ namespace VALVONEX
         {
             if (existsDBtable(DBname, ref UcDBname, ref Sb, ref FindFile))
             {
-                GenTelriLix.ImportABoltDB(UcDBname, ref ABoltTable);
+                try
+                {
+                    GenTelriLix.ImportABoltDB(UcDBname, ref ABoltTable);
+                }
+                catch (Exception exc)
+                {
+                    showMessage.Exception(exc);
+                    return 1;
+                }
             }
             else
             {
                 return 1;
             }
             return 0;
+        }
+
+        /// <summary>
+        /// インポート実行(例外時は1を返す)
+        /// </summary>
+        private static Int32 tryImport(Action Import)
+        {
+            try
+            {
+                Import();
+                return 0;
+            }
+            catch (Exception exc)
+            {
+                showMessage.Exception(exc);
+                return 1;
+            }
         }
 
         private static void debugWriteLineCnTable()
