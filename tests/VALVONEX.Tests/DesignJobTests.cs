@@ -149,11 +149,16 @@ namespace VALVONEX.Tests
 			using (ISDPForm f = Open()) {
 				ISData d = Ui.Get<ISData>(f, "IsData");
 				float bp = d.BpCurveLX.Max(p => p.x);
+				float steelN = d.CnCurveLX.Max(p => p.y), steelM = d.CnCurveUX.Max(p => p.x);
 				Ui.Get<CheckBox>(f, "checkBox_CFT").Checked = true;
 				float cn = d.CnCurveLX.Max(p => p.y);
 				Type(f, "textBox_FcCFT", "30");
 				Assert.True(d.Clm.IsCFTSq);
 				Assert.True(d.CnCurveLX.Max(p => p.y) > cn);
+				// 充填コンクリートは内法 D-2t：長期 (D-2t)²·Fc/3、終局曲げ (D-2t)³·Fc/8
+				double D = d.StDB.Sq.Dx - 2 * d.StDB.Sq.t;
+				Assert.InRange(d.CnCurveLX.Max(p => p.y) - steelN, D * D * 10 / 1000 - 1, D * D * 10 / 1000 + 1);
+				Assert.InRange(d.CnCurveUX.Max(p => p.x) - steelM, D * D * D * 30 / 8 / 1e6 - 0.5, D * D * D * 30 / 8 / 1e6 + 0.5);
 				Type(f, "textBox_Mcon", "36");
 				Assert.Equal(36, d.Clm.Mcon);
 				Assert.True(d.BpCurveLX.Max(p => p.x) > bp);

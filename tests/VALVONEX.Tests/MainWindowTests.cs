@@ -21,7 +21,7 @@ namespace VALVONEX.Tests
 				typeof(ISDPForm).Assembly.GetType("VALVONEX.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 			}
 			Assert.True(opened);
-			Assert.Single(Ui.Messages, m => m.Contains("【IbSizeTbl】") && m.Contains("【ISDB_ABolt】"));
+			Assert.Single(Ui.Messages, m => m.Contains("【IbSizeTbl】") && m.Contains("【CnSTK】") && m.Contains("【CnHJIS】") && m.Contains("【ISDB_ABolt】"));
 		}
 
 		[Fact]
